@@ -1,6 +1,5 @@
 using SelroTro.MotoDB.Utilities.ConnectionHandler;
 using SelroTro.Ogolne.Abstractions.Slowniki;
-using SelroTro.ObiektyDanych.CLKontrahent;
 
 namespace SelroTro.Kontrahenci.DiscoutGroups
 {

@@ -1,0 +1,41 @@
+// Stand-in for the ERP's database server: one in-memory DataSet, loaded at first use from the
+// seed file Dane/Baza.xml (embedded). The Zwrotnica stand-ins compute every answer from it, and
+// their saves change it for the rest of the run.
+using System;
+using System.Data;
+
+namespace SelroTro.Zwrotnica
+{
+    public static class Baza
+    {
+        private static DataSet dane;
+
+        public static DataSet Dane
+        {
+            get
+            {
+                if (dane == null) Wczytaj();
+                return dane;
+            }
+        }
+
+        public static DataTable Tabela(string nazwa)
+        {
+            return Dane.Tables[nazwa];
+        }
+
+        /// <summary>Loads the seed data again, dropping every change made in this run.</summary>
+        public static void Wczytaj()
+        {
+            var ds = new DataSet();
+            using (var s = typeof(Baza).Assembly.GetManifestResourceStream("Baza.xml"))
+                ds.ReadXml(s, XmlReadMode.ReadSchema);
+            dane = ds;
+        }
+
+        internal static bool ZawieraId(int[] lista, object id)
+        {
+            return Array.IndexOf(lista, Convert.ToInt32(id)) >= 0;
+        }
+    }
+}
