@@ -1,6 +1,7 @@
 // Stand-in for the ERP's database server: one in-memory DataSet, loaded at first use from the
-// seed file Dane/Baza.xml (embedded). The Zwrotnica stand-ins compute every answer from it, and
-// their saves change it for the rest of the run.
+// seed files Dane/*.xml (embedded; each a DataSet XML with its schema, merged into one). The
+// Zwrotnica stand-ins compute every answer from it, and their saves change it for the rest of
+// the run.
 using System;
 using System.Data;
 
@@ -27,9 +28,15 @@ namespace SelroTro.Zwrotnica
         /// <summary>Loads the seed data again, dropping every change made in this run.</summary>
         public static void Wczytaj()
         {
-            var ds = new DataSet();
-            using (var s = typeof(Baza).Assembly.GetManifestResourceStream("Baza.xml"))
-                ds.ReadXml(s, XmlReadMode.ReadSchema);
+            var ds = new DataSet("Baza");
+            foreach (var nazwa in typeof(Baza).Assembly.GetManifestResourceNames())
+            {
+                if (!nazwa.StartsWith("Dane.")) continue;
+                var plik = new DataSet();
+                using (var s = typeof(Baza).Assembly.GetManifestResourceStream(nazwa))
+                    plik.ReadXml(s, XmlReadMode.ReadSchema);
+                ds.Merge(plik, false, MissingSchemaAction.Add);
+            }
             dane = ds;
         }
 
