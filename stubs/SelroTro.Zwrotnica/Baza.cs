@@ -40,6 +40,15 @@ namespace SelroTro.Zwrotnica
             dane = ds;
         }
 
+        /// <summary>A copy of the rows of a table that meet the condition, with the table's columns.</summary>
+        public static DataTable Kopia(string tabela, Func<DataRow, bool> warunek)
+        {
+            var kopia = Tabela(tabela).Clone();
+            foreach (DataRow r in Tabela(tabela).Rows)
+                if (warunek(r)) kopia.ImportRow(r);
+            return kopia;
+        }
+
         internal static bool ZawieraId(int[] lista, object id)
         {
             return Array.IndexOf(lista, Convert.ToInt32(id)) >= 0;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using SelroTro.ObiektyDanych;
 
 namespace SelroTro.Zwrotnica
 {
@@ -23,15 +24,17 @@ namespace SelroTro.Zwrotnica
             return Grupuj(Linie(od, @do, kontr, rodzaj), r => r["kontr_id"].ToString(), uwzglMarzeUslug);
         }
 
-        /// <summary>prefiks_data|netto|brutto|marza|ilosc by prefix and by year (1), month (2) or day (3).</summary>
+        /// <summary>prefiks_data|netto|brutto|marza|ilosc|agent by prefix and by year (1), month (2) or
+        /// day (3); agent is 1 for the prefixes assigned to the logged-in user in "prefiksy_uzytkownika".</summary>
         public string[] ZwrocObrotyKontrahentaPrefiks(DateTime od, DateTime @do, int[] kontr, int level, char rodzaj, bool uwzglMarzeUslug)
         {
+            var agenta = new ZWArtykul().ZwrocPrefiksy(CLUzytkownik.Uzytkownik.Uzyt_id).ToList();
             return Grupuj(Linie(od, @do, kontr, rodzaj), r =>
             {
                 var d = (DateTime)r["data"];
                 var okres = level == 1 ? new DateTime(d.Year, 1, 1) : level == 2 ? new DateTime(d.Year, d.Month, 1) : d.Date;
                 return r["prefiks"] + "_" + okres.ToString("yyyy-MM-dd");
-            }, uwzglMarzeUslug);
+            }, uwzglMarzeUslug).Select(w => w + "|" + (agenta.Contains(w.Substring(0, w.IndexOf('_'))) ? 1 : 0)).ToArray();
         }
 
         /// <summary>prefiks$indeks$nazwa|netto|brutto|marza|ilosc for the articles of the prefixes, every kind of turnover.</summary>
