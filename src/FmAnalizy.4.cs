@@ -1,8 +1,4 @@
 using System;
-using ObiektyDanych;
-using MotoDB;
-using Ogolne;
-using Komponenty;
 using System.Windows.Forms;
 using ZedGraph;
 

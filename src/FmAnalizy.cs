@@ -15,6 +15,7 @@ using SelroTro.Komponenty.TreeList;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace SelroTro.Kontrahenci
 {
@@ -365,8 +366,9 @@ namespace SelroTro.Kontrahenci
 			anZamownienia = new CLAkcja("DDP");
 			anWZ = new CLAkcja("WZP");
 			// The index is set before the handler is attached, so this first assignment does not
-			// trigger a recalculation.
+			// trigger a recalculation; the turnover type it shows is stored by hand.
 			cbRodzajObrotu.SelectedIndex = 1;
+			param.RodzajObrotu = AnalizaObrotowKontrahentaZrodlo.Faktura;
 			cbRodzajObrotu.SelectedIndexChanged += cbRodzajObrotu_SelectedIndexChanged;
 			lbRodzajObrotu.Visible = false;
 			cbRodzajObrotu.Visible = false;

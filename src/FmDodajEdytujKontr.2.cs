@@ -12,28 +12,17 @@ using System.Windows.Forms;
 using KsztaltowanieCeny.Logic.Abstract;
 using KsztaltowanieCeny.UI;
 using KsztaltowanieCeny.UI.Helpers;
-using SelroTro.Adresy;
-using SelroTro.BAZA;
-using SelroTro.Common.Extensions;
 using SelroTro.Kontrahenci.DiscoutGroups.Helpers;
 using SelroTro.Kontrahenci.Helpers;
-using SelroTro.Kontrahenci.Models;
 using SelroTro.Komponenty.TreeList;
-using SelroTro.MotoCls.Attributes;
-using SelroTro.MotoCls.BIG;
 using SelroTro.MotoCls.Common.CountryCodes;
-using SelroTro.MotoCls.RefreshSource;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
 using SelroTro.Ogolne.Models;
-using SelroTro.Ogolne.Rozmiary;
-using SelroTro.Ogolne.Siec;
-using SelroTro.Ogolne.Steps;
 using SelroTro.Zwrotnica;
-using SelroTro.Zwrotnica.Dostawy.Zamowienia;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Formatki = SelroTro.FormatkiOgolne.Formatki;
+using Consts = SelroTro.Ogolne.Consts;
 using SelroTro.MotoCls.ColorMarkerModel;
 
 #endregion
@@ -362,7 +351,7 @@ namespace SelroTro.Kontrahenci
             // The three country lists each get their own BindingSource. Sharing one source would
             // make them move together. Key is the shown country name and Value is the code, the
             // reverse of the other lists.
-            cmbCountry.DataSource = new BindingSource(new CountryCodesISO3166_PL().OrderBy(x => x.Key), null);
+            cmbCountry.DataSource = new BindingSource(new CountryCodesISO3166_PL().OrderBy(x => x.Key).ToList(), null);
             cmbCountry.DisplayMember = "Key";
             cmbCountry.ValueMember = "Value";
             // Poland is the starting country for all three addresses. PrzypiszTekstyDoKontrolek
@@ -370,12 +359,12 @@ namespace SelroTro.Kontrahenci
             // starting value.
             cmbCountry.SelectedValue = UserCountryCodes.GetCountryCode(ProfiResource.Polska);
 
-            cmbFCountry.DataSource = new BindingSource(new CountryCodesISO3166_PL().OrderBy(x => x.Key), null);
+            cmbFCountry.DataSource = new BindingSource(new CountryCodesISO3166_PL().OrderBy(x => x.Key).ToList(), null);
             cmbFCountry.DisplayMember = "Key";
             cmbFCountry.ValueMember = "Value";
             cmbFCountry.SelectedValue = UserCountryCodes.GetCountryCode(ProfiResource.Polska);
 
-            cmbDCountry.DataSource = new BindingSource(new CountryCodesISO3166_PL().OrderBy(x => x.Key), null);
+            cmbDCountry.DataSource = new BindingSource(new CountryCodesISO3166_PL().OrderBy(x => x.Key).ToList(), null);
             cmbDCountry.DisplayMember = "Key";
             cmbDCountry.ValueMember = "Value";
             cmbDCountry.SelectedValue = UserCountryCodes.GetCountryCode(ProfiResource.Polska);

@@ -394,6 +394,20 @@ namespace SelroTro.Kontrahenci
 			}
 		}
 
+		// The two payment limits exclude each other: either only the chosen method or only the
+		// immediate methods, so ticking one clears the other.
+		private void chBlokadaSposobuPlat_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if(chBlokadaSposobuPlat.Checked)
+				chTylkoNatychmSposPlat.Checked = false;
+		}
+
+		private void chTylkoNatychmSposPlat_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if(chTylkoNatychmSposPlat.Checked)
+				chBlokadaSposobuPlat.Checked = false;
+		}
+
 		private void btAnuluj_Click(object sender, System.EventArgs e)
 		{
             // Cancel also goes through Zapisz, with its first argument set to true.

@@ -3,24 +3,13 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using SelroTro.MotoCls.Common;
-using SelroTro.MotoCls.Kontrahent;
-using SelroTro.MotoCls.Models.Entities;
-using SelroTro.MotoDB.Extensions;
-using SelroTro.MotoDB.Helpers.TradeDocument.SalesDocument;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
-using SelroTro.Ogolne.Attributes;
 using SelroTro.Ogolne.Consts;
-using SelroTro.Ogolne.Dto.Ksiegowosc;
 using SelroTro.Ogolne.Dto.Slowniki;
 using SelroTro.Ogolne.Models;
-using SelroTro.Ogolne.Models.Contractors.ContractorsExternalServices.Repository;
-using SelroTro.Ogolne.PrinterServices.PriceDisplayer;
-using SelroTro.Ogolne.PrinterServices.ProformaPrinter;
-using SelroTro.Ogolne.Services;
-using SelroTro.UslugiZewnetrzne.B2B;
 using SelroTro.Zwrotnica;
-using FormExtensions = Komponenty.FormExtensions;
+using CountryCodes = SelroTro.MotoCls.Common.CountryCodes;
 using Newtonsoft.Json;
 
 namespace SelroTro.Kontrahenci

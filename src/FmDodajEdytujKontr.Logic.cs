@@ -4,24 +4,16 @@ using System.Data;
 using System.Windows.Forms;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.MotoCls;
-using SelroTro.MotoCls.Kontrahent;
 using SelroTro.MotoDB;
 using SelroTro.MotoDB.Utilities.ConnectionHandler;
-using SelroTro.MotoDB.Utilities.DbProvider;
 using SelroTro.Ogolne;
-using SelroTro.Ogolne.Abstract.Repositories.Slowniki;
 using SelroTro.Ogolne.Dto.Slowniki;
-using SelroTro.Ogolne.Extensions;
 using SelroTro.ObiektyDanych;
 using SelroTro.Zwrotnica;
 using System.Drawing;
 using System.Linq;
 using SelroTro.Kontrahenci.Helpers;
-using SelroTro.Kontrahenci.Resources;
 using SelroTro.Kontrahenci.Services;
-using RabDao = SelroTro.Ogolne.Abstract.Repositories.Ceny.IRabatyRepository;
-using SelroTro.Kontrahenci.Repositories;
-using SelroTro.Ogolne.Abstract.Services.Ceny;
 using SelroTro.Ogolne.Models;
 
 namespace SelroTro.Kontrahenci

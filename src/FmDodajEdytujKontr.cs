@@ -9,23 +9,78 @@ using SelroTro.Kontrahenci.Services;
 using SelroTro.ObiektyDanych;
 using SelroTro.Zwrotnica;
 using SelroTro.MotoCls.Common.CountryCodes;
-using SelroTro.MotoDB.Extensions;
 using SelroTro.MotoCls;
 using SelroTro.Ogolne.Models;
-using MotoCls;
 using SelroTro.MotoDB.Slowniki.GrupyRabatowe;
 using SelroTro.MotoDB.Utilities.ConnectionHandler;
 using SelroTro.MotoCls.DodatkoweProceduryVAT;
 using SelroTro.Kontrahenci.Helpers;
-using ObiektyDanych;
 using KsztaltowanieCeny.Logic.Nodes.Structure;
 using KsztaltowanieCeny.Logic.Abstract;
-using KsztaltowanieCeny.Logic.TreeNodesProvider;
 
 namespace SelroTro.Kontrahenci
 {
     public partial class FmDodajEdytujKontr : Form
     {
+        private CLKomunikaty Teksty;
+        private CLUzytkownik Uzytkownik;
+        private bool _nowy;
+        private bool kopia;
+        private bool konstruktor;
+        private bool klient_kontrahenta;
+
+        private CLKontrahent KontrEdytowany;
+        private CLKontrahent KontrNowy;
+        private CLKontrahent Centrala;
+        private CLKontrahent _newCentral;
+        private IEnumerable<int> subContrahents;
+        private ContractorExtended _existingContractor;
+        private bool _useContractorCommonAddress;
+        private bool _useContractorDeliveryAddress;
+        private bool _useContractorInvoiceAddress;
+
+        private HashSet<int> AddedAttributesForContractor = new HashSet<int>();
+        private HashSet<int> DeletedAttributesForContractor = new HashSet<int>();
+        // Filled when the attributes tab is opened; empty until then, so saving without a visit
+        // to the tab finds no attributes to compare.
+        private SelroTro.Ogolne.Dto.Slowniki.AttributeDto[] ContractorAttributes = new SelroTro.Ogolne.Dto.Slowniki.AttributeDto[0];
+        private CLPesele _numeryPesel;
+        private bool prawoDoEdycjiNumeruPesel;
+
+        private Dictionary<int, CLRabat> rabaty_kontr;
+        private Dictionary<int, decimal> rabaty_profilu;
+        private SelroTro.MotoDB.Kontrahent.DiscoutGroup.DiscoutGroupHandler _contractorDiscoutManager;
+        private DictionaryDiscoutGroupHandler _dictionaryProfilesHandler;
+        private EditContractorDiscoutHandler _editContractorDiscoutHanlder;
+        private IList<EditContractorDiscoutOnView> _discoutPositionsOnGrid;
+        private ZWSlowniki _zwrotnicaSlowniki = new ZWSlowniki();
+        private List<string> _profilesData;
+        private int _profileNo;
+
+        private CLActionList ActionList;
+        private CLAkcja anEdytujRabat;
+        private CLAkcja anEksportRabatow;
+        private CLAkcja anImportRabatow;
+        private CLAkcja anUsunIndRabaty;
+        private CLAkcja anZapiszRabaty;
+        private CLAkcja anZmianaSposobuPlatnosci;
+        private CLAkcja anZmianaBlokad;
+        private CLAkcja anZmianaRodzajuWydrukuWZLZ;
+        private CLAkcja anNieIstnieje;
+        private CLAkcja anMotoProfit;
+
+        private Contracts.IExternalServicesHandler _externalServices;
+        private System.Threading.Tasks.Task ZadaniePobraniaNipu;
+        private System.Data.DataTable TabWierzytelnosci;
+        private System.Data.DataTable TabNieprzypisaneWZ;
+        private TabPage wybranaZakladka;
+
+        // Deliveries added to a partner that is not saved yet; they are written after the save.
+        private List<DostawaTrasa> lista_dostaw_nowy = new List<DostawaTrasa>();
+        private bool kurier;
+        private bool trasy_zaladowane;
+        private bool wypelnianie_combo_dostawy;
+
         /// <summary>
         /// Builds the window for a new partner (kontr_id 0), an edit, or a copy (_kopia). The steps
         /// run in a fixed order: lists and defaults are filled first, then rights are applied, and
@@ -53,7 +108,7 @@ namespace SelroTro.Kontrahenci
                 Text = ProfiResource.NowyKontrahent;
                 // A new partner starts with the user's country code for the Polska entry. The NIP
                 // edit button is hidden because a new partner has no stored NIP to unlock.
-                cmbCountry.SelectedValue = CountryCodes.UserCountryCodes.GetCountryCode(ProfiResource.Polska);
+                cmbCountry.SelectedValue = UserCountryCodes.GetCountryCode(ProfiResource.Polska);
                 btEditNIP.Visible = false;
             }
             else

@@ -6,7 +6,7 @@ using System.Linq;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.Kontrahenci.Services;
 using SelroTro.MotoDB.Utilities.ConnectionHandler;
-using SelroTro.ObiektyDanych.CLUzytkownik;
+using static SelroTro.ObiektyDanych.CLUzytkownik;
 using SelroTro.Ogolne;
 using SelroTro.Ogolne.Models;
 using SelroTro.Zwrotnica;

@@ -1,5 +1,6 @@
-// Stand-in for the ERP's SelroTro.Ogolne string extensions: the text-to-number conversion
-// that the module applies to the rows the data layer returns.
+// Stand-in for the ERP's SelroTro.Ogolne extensions: the conversions to numbers that the
+// module applies to the rows the data layer returns and to the values of its number boxes.
+using System;
 using System.Globalization;
 
 namespace SelroTro.Ogolne
@@ -11,6 +12,16 @@ namespace SelroTro.Ogolne
         {
             if (string.IsNullOrWhiteSpace(tekst)) return 0;
             return decimal.Parse(tekst.Trim().Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture);
+        }
+
+        public static int ToInt(this decimal liczba)
+        {
+            return (int)liczba;
+        }
+
+        public static int ToInt(this object wartosc)
+        {
+            return Convert.ToInt32(wartosc);
         }
     }
 }

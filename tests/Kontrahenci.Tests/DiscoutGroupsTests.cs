@@ -1,5 +1,5 @@
 using System;
-using KsztaltowanieCeny.Logic.Abstract;
+using KsztaltowanieCeny.Logic.Nodes.Structure;
 using KsztaltowanieCeny.Logic.Models;
 using SelroTro.Kontrahenci.DiscoutGroups;
 using SelroTro.Kontrahenci.DiscoutGroups.Helpers;
@@ -10,11 +10,8 @@ namespace Kontrahenci.Tests
 {
     public class DiscoutGroupsTests
     {
-        private class InnyWezel : ITreeNode
+        private class InnyWezel : Node
         {
-            public int ID { get; set; }
-
-            public ITreeNode Parent { get; set; }
         }
 
         private class Synchronizacja : ISynchronized
