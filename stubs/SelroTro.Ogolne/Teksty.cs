@@ -1,7 +1,9 @@
 // Stand-in for the ERP's messages (SelroTro.Ogolne.Teksty and CLKomunikaty). The texts by
 // number live in the host's text table, which is not here: ZwrocTekst gives the number in a
-// neutral form. Messages show a message box; a test may queue the answers in Odpowiedzi, and
-// every message shown is kept in Pokazane.
+// neutral form. Messages show a message box; a test may queue the answers in Odpowiedzi (and with
+// BezOkien set, a message with no queued answer throws instead of waiting for a click), and every
+// message shown is kept in Pokazane.
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -13,6 +15,8 @@ namespace SelroTro.Ogolne
 
         public static readonly List<string> Pokazane = new List<string>();
 
+        public static bool BezOkien;
+
         public static string ZwrocTekst(int nr)
         {
             return "[" + nr + "]";
@@ -22,6 +26,7 @@ namespace SelroTro.Ogolne
         {
             Pokazane.Add(tekst);
             if (Odpowiedzi.Count > 0) return Odpowiedzi.Dequeue();
+            if (BezOkien) throw new InvalidOperationException("Komunikat bez odpowiedzi: " + tekst);
             return MessageBox.Show(tekst, Application.ProductName, przyciski, ikona);
         }
 

@@ -1,6 +1,10 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using SelroTro.ObiektyDanych;
+using SelroTro.Ogolne;
+using SelroTro.Zwrotnica;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -37,6 +41,34 @@ namespace Kontrahenci.Tests
         public static void Klik(object obiekt, string przycisk)
         {
             Wywolaj(obiekt, przycisk + "_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>A fresh store, the administrator logged in, no queued answers; a message with
+        /// no queued answer fails the test.</summary>
+        public static void NowaBaza(int uzytkownik = 1)
+        {
+            Baza.Wczytaj();
+            CLUzytkownik.Zaloguj(uzytkownik);
+            GrupyRabatowe.OdswiezGrupyRabatowe();
+            CLOgolne.NettoBrutto = true;
+            Teksty.BezOkien = true;
+            Teksty.Odpowiedzi.Clear();
+            Teksty.Pokazane.Clear();
+        }
+
+        /// <summary>When a modal window of type T opens, runs the answer on it (as the user
+        /// would click), e.g. f => Klik(f, "btZapisz").</summary>
+        public static void OdpowiedzOknu<T>(Action<T> odpowiedz) where T : Form
+        {
+            var zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                var okno = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (okno == null) return;
+                zegar.Dispose();
+                odpowiedz(okno);
+            };
+            zegar.Start();
         }
     }
 }
