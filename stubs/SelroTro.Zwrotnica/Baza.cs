@@ -37,6 +37,13 @@ namespace SelroTro.Zwrotnica
                     plik.ReadXml(s, XmlReadMode.ReadSchema);
                 ds.Merge(plik, false, MissingSchemaAction.Add);
             }
+            // A value left out of a seed row takes its column's default from the schema.
+            foreach (DataTable t in ds.Tables)
+                foreach (DataColumn k in t.Columns)
+                    if (k.DefaultValue != DBNull.Value)
+                        foreach (DataRow r in t.Rows)
+                            if (r.IsNull(k)) r[k] = k.DefaultValue;
+            ds.AcceptChanges();
             dane = ds;
         }
 
