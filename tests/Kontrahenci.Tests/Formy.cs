@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
@@ -15,6 +16,12 @@ namespace Kontrahenci.Tests
     internal static class Formy
     {
         private const BindingFlags Wszystkie = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        /// <summary>An exception inside a window's message loop fails the test instead of showing a dialog.</summary>
+        static Formy()
+        {
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+        }
 
         public static T Pole<T>(object obiekt, string nazwa)
         {
@@ -34,7 +41,8 @@ namespace Kontrahenci.Tests
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
             }
         }
 
@@ -54,6 +62,36 @@ namespace Kontrahenci.Tests
             Teksty.BezOkien = true;
             Teksty.Odpowiedzi.Clear();
             Teksty.Pokazane.Clear();
+            straznik?.Dispose();
+            straznik = new Timer { Interval = 100 };
+            straznik.Tick += (s, e) => ZamknijOknaKomunikatow();
+            straznik.Start();
+        }
+
+        private static Timer straznik;
+
+        private static readonly System.Collections.Generic.Dictionary<Form, DateTime> modalne = new System.Collections.Generic.Dictionary<Form, DateTime>();
+
+        /// <summary>A message box that the code shows itself (not through Teksty) is answered like
+        /// Teksty's: with the next queued answer, else closed; its text goes to Teksty.Pokazane.</summary>
+        private static void ZamknijOknaKomunikatow()
+        {
+            foreach (var okno in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                Teksty.Pokazane.Add(Pole<string>(okno, "msgbox_text"));
+                okno.DialogResult = Teksty.Odpowiedzi.Count > 0 ? Teksty.Odpowiedzi.Dequeue() : DialogResult.Cancel;
+            }
+            // A modal window that nothing answers would hang the run: after 20 s it is cancelled
+            // and noted, so the test fails instead.
+            foreach (var okno in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+            {
+                if (!modalne.ContainsKey(okno)) modalne[okno] = DateTime.Now;
+                else if (DateTime.Now - modalne[okno] > TimeSpan.FromSeconds(20))
+                {
+                    Teksty.Pokazane.Add("Okno bez odpowiedzi: " + okno.GetType().Name);
+                    okno.DialogResult = DialogResult.Cancel;
+                }
+            }
         }
 
         /// <summary>When a modal window of type T opens, runs the answer on it (as the user

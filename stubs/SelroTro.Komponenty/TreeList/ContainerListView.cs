@@ -155,17 +155,15 @@ namespace SelroTro.Komponenty.TreeList
         public void UstawKolumny() => ColumnsChanged();
 
         /// <summary>
-        /// Sorts the rows (each level among its siblings) by the column: changeOrder flips the column's
-        /// InternalSortOrder, otherwise it is kept (None becomes Ascending).
+        /// Sorts the rows (each level among its siblings) by the column: ascending sets the column's
+        /// InternalSortOrder to Ascending, otherwise it is kept (None becomes Ascending).
         /// </summary>
-        public void Sort(int column, bool changeOrder, bool refresh)
+        public void Sort(int column, bool ascending, bool refresh)
         {
             var col = Columns[column];
             if (sortColumn != null && sortColumn != col)
                 sortColumn.InternalSortOrder = SortOrder.None;
-            if (changeOrder)
-                col.InternalSortOrder = col.InternalSortOrder == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
-            else if (col.InternalSortOrder == SortOrder.None)
+            if (ascending || col.InternalSortOrder == SortOrder.None)
                 col.InternalSortOrder = SortOrder.Ascending;
             sortColumn = col;
             ColumnsChanged();
@@ -466,7 +464,11 @@ namespace SelroTro.Komponenty.TreeList
                 return;
             var col = shown[e.Column];
             if (!col.OmitDefaultSortColumnClick)
-                Sort(col.Index, col == sortColumn && !Stronicowanie, true);
+            {
+                if (col == sortColumn && !Stronicowanie)
+                    col.InternalSortOrder = col.InternalSortOrder == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+                Sort(col.Index, false, true);
+            }
             ColumnClick?.Invoke(this, new ContainerListViewEventArgs(null, col));
         }
 
