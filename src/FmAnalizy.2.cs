@@ -134,6 +134,7 @@ namespace SelroTro.Kontrahenci
         {
             cLVPrefiksy.BeginUpdate();
             cLVPrefiksy.Columns.Clear();
+            cLVPrefiksy.Tag = cLVKalendarz.SelectedItems[0];
             ContainerListViewColumnHeader clvh = new ContainerListViewColumnHeader("Prefiks");
             clvh.Width = 70;
             clvh.SortDataType = SortDataType.String;
@@ -247,9 +248,9 @@ namespace SelroTro.Kontrahenci
                     decimal nPom = 0;
 
 
-                    // Only a fifth element equal to 1 marks the row; the flag keeps the value of
-                    // the last period column in the loop.
-                    czyKolorowac = tablica.Length > 4 && tablica[4] == 1; //czy podświetlić agenta
+                    // Only a fifth element equal to 1 marks the row; one marked period column is
+                    // enough.
+                    czyKolorowac |= tablica.Length > 4 && tablica[4] == 1; //czy podświetlić agenta
 
                     if (rBPrefiksObrot.Checked)
                     {
@@ -685,7 +686,14 @@ namespace SelroTro.Kontrahenci
             }
             // Prefix figures and orders are refilled so they follow the new netto or brutto
             // choice.
-            WypelnijObrotyPrefiksy();
+            if (tcData.SelectedTab == pageKalendarz)
+            {
+                WypelnijObrotyPrefiksy();
+            }
+            else
+            {
+                btPrzeliczZakresDat_Click(null, null);
+            }
             WyswietlZamowienia();
             cLVKalendarz.EndUpdate();
 

@@ -312,9 +312,9 @@ namespace SelroTro.Kontrahenci
                         }
 
                         // Each export period can own up to three columns (netto, marża PLN, marża
-                        // %), so the index moves on by the number written beyond the first; for
-                        // the Suma column nothing is written and ile_kolumn stays 1.
-                        i += (ile_kolumn - 1);
+                        // %), so the index moves on by the number written beyond the first (the
+                        // loop adds the first); the table has no Suma column.
+                        i += (ile_kolumn - 2);
                     }
 
                     dtExportPrefiks.Rows.Add(nRow);
@@ -395,6 +395,11 @@ namespace SelroTro.Kontrahenci
                 // dialog opens.
                 FmProgressMaly fp = new FmProgressMaly();
                 fp.Pokaz();
+                if (tcData.SelectedTab == pageOkres)
+                {
+                    WybranaDataPocz = edDataOd.Value.Date;
+                    WybranaDataKon = edDataDo.Value.Date;
+                }
                 // The end date is capped at yesterday before the detail query runs. The field
                 // itself is changed, so later uses such as PokazDokumenty see the capped date too.
                 if (WybranaDataKon >= DateTime.Now.Date)
@@ -680,12 +685,13 @@ namespace SelroTro.Kontrahenci
                         dokumenty.ParametrModulu = ("d|f|" + WybranaDataPocz.ToString() + "|" + WybranaDataKon.ToString());
                         f.BringToFront();
                         Cursor = Cursors.Default;
+                        return;
                     }
                 }
             }
 
-            // A new documents window is opened whenever the module is registered, whether or not
-            // the loop above found one for this partner.
+            // A new documents window is opened only when the loop above found none for this
+            // partner and the module is registered.
             if (CLModuly.ListaModulow.ContainsKey("Dokumenty"))
             {
                 FmModulBazowy fNowe = CLModuly.ListaModulow["Dokumenty"].CreateInstance(new object());

@@ -431,10 +431,10 @@ namespace SelroTro.Kontrahenci
 			Kontrahent = _kontrahent;
 			Konstruktor();
 			// This has to run after Konstruktor, which builds the calendar tree it searches. The
-			// turnover type is set afterwards, and by then its change handler is attached, so this
-			// assignment does fire it.
-			UstawKalendarz(Rok, Mies, Dzien);
+			// turnover type is set first: its change handler, attached by then, rebuilds the tree
+			// and would drop the node selected here.
 			cbRodzajObrotu.SelectedIndex = RodzajObrotow;
+			UstawKalendarz(Rok, Mies, Dzien);
 		}
 
 		/// <summary>
@@ -647,7 +647,7 @@ namespace SelroTro.Kontrahenci
 		{
 			ContainerListViewItem containerListViewItem = cLVKalendarz.SelectedItems[0];
 			ContainerListViewItem parentItem = containerListViewItem.ParentItem;
-			ContainerListViewItem parentItem2 = parentItem.ParentItem;
+			ContainerListViewItem parentItem2 = parentItem?.ParentItem;
 			switch (containerListViewItem.Level)
 			{
 			case 1:
@@ -697,7 +697,7 @@ namespace SelroTro.Kontrahenci
 				{
 					hScrollPrefiksy.Value = hScrollPrefiksy.Maximum - 9;
 				}
-				if (cLVPrefiksy.Columns.Count < num)
+				if (cLVPrefiksy.Tag != parentItem)
 				{
 					ContainerListViewItem containerListViewItem2 = cLVKalendarz.SelectedItems[0];
 					cLVKalendarz.SelectedItems[0].ParentItem.Selected = true;

@@ -391,15 +391,15 @@ namespace SelroTro.Kontrahenci
                         else sMarza= "";
                         itemClv.SubItems[6].Text = sMarza;
                         // Spaces from the grouped format are removed so the text can be stored in
-                        // the decimal Marża column.
-                        daneExportWiersz[6] = sMarza.Replace(" ","");
+                        // the decimal Marża column; without the right both columns get 0.
+                        daneExportWiersz[6] = anMarza.Enabled ? sMarza.Replace(" ","") : "0";
                         
                         string sMarzaPrc = "";                        
                         if (anMarza.Enabled)
                             sMarzaPrc = marzaprc.ToString("##0.00");
                         else sMarzaPrc= "";
                         itemClv.SubItems[7].Text = sMarzaPrc;
-                        daneExportWiersz[7] = sMarzaPrc;
+                        daneExportWiersz[7] = anMarza.Enabled ? sMarzaPrc : "0";
                         break;
                     case TrybFormatki.WZ:
                         itemClv.SubItems[0].Text = srow["numer"].ToString();
