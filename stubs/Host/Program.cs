@@ -49,6 +49,8 @@ namespace Host
         [STAThread]
         public static void Main()
         {
+            // The ERP runs on Polish systems: the module writes and reads numbers in that format.
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("pl-PL");
             CLUzytkownik.Zaloguj(Convert.ToInt32(ConfigurationManager.AppSettings["Uzytkownik"] ?? "1"));
             Application.EnableVisualStyles();
             Application.Run(new FmGlowne());

@@ -51,10 +51,11 @@ namespace Kontrahenci.Tests
             Wywolaj(obiekt, przycisk + "_Click", null, EventArgs.Empty);
         }
 
-        /// <summary>A fresh store, the administrator logged in, no queued answers; a message with
-        /// no queued answer fails the test.</summary>
+        /// <summary>A fresh store, the administrator logged in, the Polish number format of the
+        /// host, no queued answers; a message with no queued answer fails the test.</summary>
         public static void NowaBaza(int uzytkownik = 1)
         {
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("pl-PL");
             Baza.Wczytaj();
             CLUzytkownik.Zaloguj(uzytkownik);
             GrupyRabatowe.OdswiezGrupyRabatowe();
