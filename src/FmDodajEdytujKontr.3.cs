@@ -434,7 +434,7 @@ namespace SelroTro.Kontrahenci
 					// in the list), so routes sort by day, then hour, then delivery id. Two
 					// entries with the same key collapse into one dictionary entry but are still
 					// listed twice, so the symbol pair is repeated.
-					string unikalny_klucz = elem.dzien.ToString() + "|" + item.SubItems[1] + "|" + elem.dost_id.ToString();
+					string unikalny_klucz = elem.dzien.ToString() + "|" + item.SubItems[1].Text + "|" + elem.dost_id.ToString();
 					lista_unikalna.Add(unikalny_klucz);
 					mapowanie_elementu[unikalny_klucz] = elem;
 				}

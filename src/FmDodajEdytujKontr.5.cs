@@ -155,6 +155,7 @@ namespace SelroTro.Kontrahenci
                     // to spaces for display.
                     item.SubItems[3].Text = dostTrasa.komentarz.Replace("<br>", " ");
                     item.Tag = dostTrasa;
+                    kurier = Dostawy.CzyKurier(dostTrasa.dost_id);
                 } tvDostawy.EndUpdate();
             }
             // Selects the first visible row after every refresh so the edit and delete buttons
@@ -514,7 +515,7 @@ namespace SelroTro.Kontrahenci
 
             var item = lvNumeryPesel.SelectedItems[0];
             item.SubItems[0].Text = pesel.Pesel;
-            item.SubItems[1].Text = String.Format("{0} {1}", pesel.Nazwisko, pesel.Imie);                
+            item.SubItems[1].Text = String.Format("{0} {1}", pesel.Imie, pesel.Nazwisko);                
         }
 
         private void DodajNowyPesel()
@@ -532,7 +533,7 @@ namespace SelroTro.Kontrahenci
 
             var item = lvNumeryPesel.Items.Add("");
             item.SubItems[0].Text = pesel.Pesel;
-            item.SubItems[1].Text = String.Format("{0} {1}", pesel.Nazwisko, pesel.Imie);
+            item.SubItems[1].Text = String.Format("{0} {1}", pesel.Imie, pesel.Nazwisko);
             item.Tag = pesel;
             item.Selected = true;
 

@@ -599,7 +599,7 @@ namespace SelroTro.Kontrahenci
             // reported to the user.
             try
             {
-                if (CLOgolne.SynchronizacjaTrasMCO)
+                if (CLOgolne.SynchronizacjaTrasMCO && KontrEdytowany != null)
                 {
                     var dr = new DeliveryRoutesService(KontrEdytowany.Kontr_id);
                     dr.Init();
@@ -624,8 +624,16 @@ namespace SelroTro.Kontrahenci
             }
 
             var zwak = new ZWTrasyDostawy();
-            // Nothing is stored without an edited contractor. Line breaks are stored as <br>.
-            if (KontrEdytowany != null && !zwak.ZapiszDostaweKontrahenta(KontrEdytowany.Kontr_id, tr_id, dost_id, komentarz.Replace("\r\n", "<br>")))
+            // A contractor not yet saved keeps the delivery in lista_dostaw_nowy, as
+            // btZapiszDostawe does; it is written after the save. Line breaks are stored as <br>.
+            if (KontrEdytowany == null)
+            {
+                DataRow d = Dostawy.ZwrocTabeleDostaw().Select("dost_id=" + dost_id)[0];
+                DataRow t = Trasy.ZwrocTabeleTras().Select("tr_id=" + tr_id)[0];
+                if (lista_dostaw_nowy.Any(x => x.dost_id == dost_id)) Teksty.Blad(519);
+                else lista_dostaw_nowy.Add(new DostawaTrasa { dost_id = dost_id, tr_id = tr_id, komentarz = komentarz.Replace("\r\n", "<br>"), symbol_dostawy = d["symbol"].ToString(), symbol_trasy = t["symbol"].ToString(), nazwa = d["nazwa"].ToString(), godzina = d["godzina"].ToString() });
+            }
+            else if (!zwak.ZapiszDostaweKontrahenta(KontrEdytowany.Kontr_id, tr_id, dost_id, komentarz.Replace("\r\n", "<br>")))
                 Teksty.Blad(519);
         }
 

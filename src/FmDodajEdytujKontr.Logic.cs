@@ -413,7 +413,9 @@ namespace SelroTro.Kontrahenci
                 }
             }
 
-            if (tcKontrahent.SelectedTab == attributesPage)
+            // The attribute lists are loaded on the first visit only, so moves not yet saved stay
+            // shown when the tab is opened again.
+            if (tcKontrahent.SelectedTab == attributesPage && allAttributesListView.Columns.Count == 0)
             {
                 OnAttributesTabSelected();
             }
