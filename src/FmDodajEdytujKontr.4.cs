@@ -487,8 +487,9 @@ namespace SelroTro.Kontrahenci
             }
 
             // The external service endpoints are saved before validation finishes and before the
-            // partner is saved, so they stay saved even if a later check stops the save.
-            if (KontrEdytowany != null && KontrEdytowany.DostawcaOnLine != null && KontrEdytowany.DostawcaOnLine.InterfejsId == 0)
+            // partner is saved, so they stay saved even if a later check stops the save; Cancel
+            // leaves them as stored.
+            if (!anuluj && KontrEdytowany != null && KontrEdytowany.DostawcaOnLine != null && KontrEdytowany.DostawcaOnLine.InterfejsId == 0)
             {
                 SaveExternalService();
             }

@@ -585,6 +585,7 @@ namespace SelroTro.Kontrahenci
                 edDostawaKoment.ReadOnly = true;
                 btZapiszDostawe.Enabled = false;
                 btAnulujDostawe.Enabled = false;
+                btWczytajDostaweZSzablonu.Enabled = false;
             }
 
 

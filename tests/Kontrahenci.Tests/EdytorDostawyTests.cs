@@ -152,6 +152,14 @@ namespace Kontrahenci.Tests
                 Assert.Equal(new[] { "1/1/z szablonu", "2/1/z szablonu" }, Dostawy(4));
                 Assert.Equal(2, Wiersze("mco_trasy", 4).Length);
             }
+
+            // Without KEP no delivery can be added, from a template neither.
+            CLUzytkownik.Zaloguj(2);
+            using (var okno = Otworz(4))
+            {
+                Zakladka(okno, "pageDostawy");
+                Assert.False(Formy.Pole<Button>(okno, "btWczytajDostaweZSzablonu").Enabled);
+            }
         }
 
         [Fact]
@@ -260,6 +268,12 @@ namespace Kontrahenci.Tests
                 Formy.Pole<CheckBox>(okno, "chBDostawcaOnLine").Checked = false;
                 Assert.True(Formy.Pole<CheckBox>(okno, "chBDostawcaOnLine").Checked);
                 Assert.Single(Wiersze("dostawcy_online", 3));
+
+                // Cancel leaves the endpoints as stored.
+                Tekst(okno, "tbExternalServiceBasic", "http://porzucony/api");
+                Teksty.Odpowiedzi.Enqueue(DialogResult.Yes);
+                Formy.Klik(okno, "btAnuluj");
+                Assert.Equal("http://nowy/api", Wiersze("uslugi_zewnetrzne", 3).Single(r => (int)r["filia_id"] == 1)["basic"]);
             }
         }
 
