@@ -245,10 +245,14 @@ namespace Kontrahenci.Tests
                 Assert.Equal(new[] { "Centrala", "Kraków" }, Kolumna(okno, "tvNumery", 3));
                 Assert.Equal(Color.Red, Lista(okno, "tvNumery").Items[1].ForeColor);
 
+                Teksty.Odpowiedzi.Enqueue(DialogResult.OK);
+                Formy.Pole<CheckBox>(okno, "cbMPF").Checked = true;
+                Assert.True(Formy.Pole<GroupBox>(okno, "gbKomisNumery").Visible);
+                Tekst(okno, "edKomisFiks", "77777");
                 Tekst(okno, "edDostawcaWS1", "http://nowy/ws1");
                 Tekst(okno, "tbExternalServiceBasic", "http://nowy/api");
                 Zapisz(okno);
-                Assert.Equal("http://nowy/ws1", Wiersze("dostawcy_online", 3).Single()["ws1"]);
+                Assert.Equal(new object[] { "http://nowy/ws1", "T", "77777" }, new[] { "ws1", "mpf", "komis_fiks" }.Select(k => Wiersze("dostawcy_online", 3).Single()[k]).ToArray());
                 Assert.Equal("http://nowy/api", Wiersze("uslugi_zewnetrzne", 3).Single(r => (int)r["filia_id"] == 1)["basic"]);
             }
 
