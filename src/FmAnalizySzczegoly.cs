@@ -385,21 +385,21 @@ namespace SelroTro.Kontrahenci
 
                         string sMarza = "";
                         // Margin amount and percent are shown only when anMarza.Enabled is true.
-                        // Otherwise both cells are blank.
+                        // Otherwise both cells are blank and the export gets 0, as in the article list.
                         if (anMarza.Enabled)
                             sMarza = marza.ToString("### ### ##0.00");
                         else sMarza= "";
                         itemClv.SubItems[6].Text = sMarza;
                         // Spaces from the grouped format are removed so the text can be stored in
                         // the decimal Marża column.
-                        daneExportWiersz[6] = sMarza.Replace(" ","");
+                        daneExportWiersz[6] = anMarza.Enabled ? sMarza.Replace(" ","") : "0";
                         
                         string sMarzaPrc = "";                        
                         if (anMarza.Enabled)
                             sMarzaPrc = marzaprc.ToString("##0.00");
                         else sMarzaPrc= "";
                         itemClv.SubItems[7].Text = sMarzaPrc;
-                        daneExportWiersz[7] = sMarzaPrc;
+                        daneExportWiersz[7] = anMarza.Enabled ? sMarzaPrc : "0";
                         break;
                     case TrybFormatki.WZ:
                         itemClv.SubItems[0].Text = srow["numer"].ToString();
@@ -412,13 +412,13 @@ namespace SelroTro.Kontrahenci
                         decimal wartoscVat = decimal.Parse(srow["vat"].ToString());
 
                         itemClv.SubItems[1].Text = wartoscNetto.ToString("### ### ##0.00");
-                        daneExportWiersz[1] = wartoscNetto.ToString("### ### ##0.00");
+                        daneExportWiersz[1] = wartoscNetto;
                         itemClv.SubItems[2].Text = wartoscVat.ToString("### ### ##0.00");
-                        daneExportWiersz[2] = wartoscVat.ToString("### ### ##0.00");
+                        daneExportWiersz[2] = wartoscVat;
                         // Gross is not read from the row. It is computed as net plus VAT, so 100 +
                         // 23 gives 123.
                         itemClv.SubItems[3].Text = (wartoscNetto + wartoscVat).ToString("### ### ##0.00");
-                        daneExportWiersz[3] = (wartoscNetto + wartoscVat).ToString("### ### ##0.00");
+                        daneExportWiersz[3] = wartoscNetto + wartoscVat;
 
                         itemClv.SubItems[5].Text = DateTime.Parse(srow["data_wystawienia"].ToString()).ToShortDateString();
                         // The export keeps the date text as it came from the row, while the list
@@ -433,7 +433,7 @@ namespace SelroTro.Kontrahenci
                         daneExportWiersz[7] = srow["uwagi"].ToString().Replace("\r\n", " ").Replace("\n", " ");
 
                         itemClv.SubItems[4].Text = wartoscPozostalo.ToString("### ### ##0.00");
-                        daneExportWiersz[4] = wartoscPozostalo.ToString("### ### ##0.00");
+                        daneExportWiersz[4] = wartoscPozostalo;
                         break;
                 }
                 dtExport.Rows.Add(daneExportWiersz);

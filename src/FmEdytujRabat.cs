@@ -214,7 +214,8 @@ namespace SelroTro.Kontrahenci
 
         private void FmEdytujRabat_Load(object sender, EventArgs e)
         {
-            SetForegroundWindow((int) this.Handle);
+            // Mono has no SetForegroundWindow; its ShowDialog brings the window to the front anyway.
+            try { SetForegroundWindow((int) this.Handle); } catch (TypeLoadException) { }
         }
 
         private void cbOverrideSubDiscounts_CheckedChanged(object sender, EventArgs e)
