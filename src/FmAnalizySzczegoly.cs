@@ -385,13 +385,13 @@ namespace SelroTro.Kontrahenci
 
                         string sMarza = "";
                         // Margin amount and percent are shown only when anMarza.Enabled is true.
-                        // Otherwise both cells are blank.
+                        // Otherwise both cells are blank and the export gets 0, as in the article list.
                         if (anMarza.Enabled)
                             sMarza = marza.ToString("### ### ##0.00");
                         else sMarza= "";
                         itemClv.SubItems[6].Text = sMarza;
                         // Spaces from the grouped format are removed so the text can be stored in
-                        // the decimal Marża column; without the right both columns get 0.
+                        // the decimal Marża column.
                         daneExportWiersz[6] = anMarza.Enabled ? sMarza.Replace(" ","") : "0";
                         
                         string sMarzaPrc = "";                        

@@ -56,6 +56,8 @@ namespace Kontrahenci.Tests
         public static void NowaBaza(int uzytkownik = 1)
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("pl-PL");
+            // Background workers report back to the window thread, as under the host's message loop.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Baza.Wczytaj();
             CLUzytkownik.Zaloguj(uzytkownik);
             GrupyRabatowe.OdswiezGrupyRabatowe();
