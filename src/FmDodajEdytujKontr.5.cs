@@ -331,6 +331,13 @@ namespace SelroTro.Kontrahenci
             // ones means deleting positions that have a value.
             if (CLOgolne.KsztaltowanieCenyRabat)
             {
+                // As in btZapiszRabaty_Click, a partner not yet saved has no positions.
+                if (KontrEdytowany == null)
+                {
+                    Teksty.Informacja(1680);
+                    return;
+                }
+
                 _editContractorDiscoutHanlder.DeletePositions(_discoutPositionsOnGrid.Where(i => i.DiscoutValue != ""), _profileNo, KontrEdytowany.Kontr_id);
             }
             else

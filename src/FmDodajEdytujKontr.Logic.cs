@@ -553,6 +553,13 @@ namespace SelroTro.Kontrahenci
         {
             if (CLOgolne.KsztaltowanieCenyRabat)
             {
+                // As in btZapiszRabaty_Click, a partner not yet saved has no positions to import to.
+                if (KontrEdytowany == null)
+                {
+                    Teksty.Informacja(1680);
+                    return;
+                }
+
                 ExportDataToFile.ImportFromFile(ref tvRabaty, (int)DiscountOrderBy.ByProfile, Teksty, new SimpleConnectionHandler());
 
                 // After a price-shaping import the edited positions are saved at once, so the
@@ -596,8 +603,9 @@ namespace SelroTro.Kontrahenci
 
             foreach (ContainerListViewItem item in tvRabaty.Items)
             {
-                // Rows whose fourth column reads "N" are skipped and keep their discount.
-                if ((dictab.ContainsKey(item.Text)) && (item.SubItems[3].Text != "N"))
+                // Groups the user has no edit right for (hidden column 2 reads "N") are skipped
+                // and keep their discount.
+                if ((dictab.ContainsKey(item.Text)) && (item.SubItems[2].Text != "N"))
                 {
                     rab = item.Tag as CLRabat;
 

@@ -790,7 +790,10 @@ namespace SelroTro.Kontrahenci
 
         private void LoadDiscountsTree(ObservableCollection<ITreeNode> nodes)
         {
-            // This needs an existing partner and a _profileNo set by ZaladujRabatyProfilu.
+            // This needs an existing partner and a _profileNo set by ZaladujRabatyProfilu; a new
+            // partner has no positions, so its tree stays empty.
+            if (KontrEdytowany == null)
+                return;
             _discoutPositionsOnGrid = _editContractorDiscoutHanlder.GetContractorDiscoutOnView(KontrEdytowany.Kontr_id, _profileNo, nodes);
             CreateTree(tvRabaty.Items, nodes, _discoutPositionsOnGrid);
 

@@ -214,7 +214,11 @@ namespace SelroTro.Kontrahenci
 
         private void FmEdytujRabat_Load(object sender, EventArgs e)
         {
-            SetForegroundWindow((int) this.Handle);
+            // User32 exists only on Windows; elsewhere (Mono) the form activates itself.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                SetForegroundWindow((int) this.Handle);
+            else
+                Activate();
         }
 
         private void cbOverrideSubDiscounts_CheckedChanged(object sender, EventArgs e)

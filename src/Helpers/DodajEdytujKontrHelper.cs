@@ -165,9 +165,9 @@ namespace SelroTro.Kontrahenci.Helpers
                 if (of.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
                 result = GetRawDataFromFile(of);
-                // Lower-cased so that the ".csv" replace in SaveFaultedRecords matches whatever
-                // case the user typed.
-                fileFullName = of.FileName.ToLower();
+                // The name is lower-cased so that the ".csv" replace in SaveFaultedRecords matches
+                // whatever case the user typed; the folder keeps its case (it matters off Windows).
+                fileFullName = Path.Combine(Path.GetDirectoryName(of.FileName), Path.GetFileName(of.FileName).ToLower());
             }
 
             var notFound = new List<string>();
@@ -372,11 +372,12 @@ namespace SelroTro.Kontrahenci.Helpers
 
         /// <summary>
         /// Returns false only when discount text, control flag and, if given, margin text all match
-        /// exactly; "5" and "5,00" count as a change.
+        /// exactly; "5" and "5,00" count as a change. The discount is compared with the value the
+        /// export wrote, which is the standard one when the partner has no own discount.
         /// </summary>
         private static bool HasPositionChanged(KeyValuePair<string, EditContractorDiscoutOnView> position, string[] posElement)
         {
-            if (string.Equals(posElement[1], position.Value.DiscoutValue))
+            if (string.Equals(posElement[1], string.IsNullOrEmpty(position.Value.DiscoutValue) ? position.Value.StandardDiscoutValue : position.Value.DiscoutValue))
             {
                 if ((posElement[2] == "T") == position.Value.MinMarginControl)
                 {
