@@ -159,8 +159,8 @@ namespace Kontrahenci.Tests
                 edytuj(2, f => Zaznacz(f, "cbRabat", false));
                 Assert.Equal(new object[] { 7m, "P", 8m }, new object[] { wynik[2].Rabat, wynik[2].Zrodlo, wynik[2].PoprzedniaWartoscRabatu });
 
-                edytuj(6, f => { Zaznacz(f, "cbRabat", false); Zaznacz(f, "cbBezpiecznik", false); });
-                Assert.Equal(new object[] { 0m, "B", "N" }, new object[] { wynik[6].Rabat, wynik[6].Zrodlo, wynik[6].KontrolaMarzy });
+                edytuj(7, f => { Zaznacz(f, "cbRabat", false); Zaznacz(f, "cbBezpiecznik", false); });
+                Assert.Equal(new object[] { 0m, "B", "N" }, new object[] { wynik[7].Rabat, wynik[7].Zrodlo, wynik[7].KontrolaMarzy });
                 Assert.StartsWith("15", Wiersz(rabaty.Items, "Filtry").SubItems[1].Text);
             }
         }
