@@ -26,7 +26,7 @@ namespace SelroTro.Kontrahenci
 			tbPosLat.Text = KontrEdytowany.Position?.Lat.ToString();
 			tbPosLng.Text = KontrEdytowany.Position?.Lng.ToString();
 			UstawWojewodztwo(KontrEdytowany.Wojewodztwo);
-			cmbCountry.SelectedValue = GetCountryCode(_existingContractor.CommonAddress.CountryCode, KontrEdytowany.Panstwo, _useContractorCommonAddress);
+			cmbCountry.SelectedValue = GetCountryCode(_existingContractor?.CommonAddress.CountryCode, KontrEdytowany.Panstwo, _useContractorCommonAddress);
                 // When the contractor's common address is used, the country code shown is the one
                 // stored on that address, and GetCountryCode shows a warning and falls back to
                 // "POL" if the dictionary doesn't know it; the old Panstwo text is used only
@@ -53,9 +53,9 @@ namespace SelroTro.Kontrahenci
 				cbSposobPlatnosci.SelectedValue = KontrEdytowany.Nr_sposobu_platnosci;
 				UstawRodzajBlokady(KontrEdytowany.Rodzaj_blokady);
 				cbBlokadaNIP.Checked = KontrEdytowany.Blokada_nip=="T" ? true : false;
-				edBlokadaDni.Text = KontrEdytowany.Max_przeterminowanie_faktury.ToString();
-				edBlokadaWZDni.Text = KontrEdytowany.Max_przeterminowanie_wz.ToString();
-				edBlokadaKwota.Text = KontrEdytowany.Max_kwota_niesplacona.ToString();
+				edBlokadaDni.Value = KontrEdytowany.Max_przeterminowanie_faktury;
+				edBlokadaWZDni.Value = KontrEdytowany.Max_przeterminowanie_wz;
+				edBlokadaKwota.Value = KontrEdytowany.Max_kwota_niesplacona;
 
 				edMinLogistyczne.Value = KontrEdytowany.Min_logistyczne;
 			edPin.Text = KontrEdytowany.Pin;
@@ -87,7 +87,7 @@ namespace SelroTro.Kontrahenci
                 edFMiejscowosc.Text = _useContractorInvoiceAddress ? _existingContractor.InvoiceAddress.City : KontrEdytowany.F_miejscowosc;
                 edFKod.Text = _useContractorInvoiceAddress ? _existingContractor.InvoiceAddress.PostCode : KontrEdytowany.F_kod;
                 edFUlica.Text = _useContractorInvoiceAddress ? _existingContractor.InvoiceAddress.StreetName : KontrEdytowany.F_ulica_nr;
-                cmbFCountry.SelectedValue = GetCountryCode(_existingContractor.InvoiceAddress.CountryCode, KontrEdytowany.F_panstwo, _useContractorInvoiceAddress);
+                cmbFCountry.SelectedValue = GetCountryCode(_existingContractor?.InvoiceAddress.CountryCode, KontrEdytowany.F_panstwo, _useContractorInvoiceAddress);
 			UstawRodzajTerminuPlatnosci(KontrEdytowany.Rodzaj_terminu_platnosci);
 				edPlatnoscMiesiac.Value = KontrEdytowany.Miesiac_platnosci;
 				edPlatnoscDzien.Value = KontrEdytowany.Dzien_platnosci;
@@ -127,7 +127,7 @@ namespace SelroTro.Kontrahenci
             edDMiejscowosc.Text = _useContractorDeliveryAddress ? _existingContractor.DeliveryAddress.City : KontrEdytowany.D_miejscowosc;
             edDKod.Text = _useContractorDeliveryAddress ? _existingContractor.DeliveryAddress.PostCode : KontrEdytowany.D_kod;
             edDUlica.Text = _useContractorDeliveryAddress ? _existingContractor.DeliveryAddress.StreetName : KontrEdytowany.D_ulica_nr;
-            cmbDCountry.SelectedValue = GetCountryCode(_existingContractor.DeliveryAddress.CountryCode, KontrEdytowany.D_panstwo, _useContractorDeliveryAddress);
+            cmbDCountry.SelectedValue = GetCountryCode(_existingContractor?.DeliveryAddress.CountryCode, KontrEdytowany.D_panstwo, _useContractorDeliveryAddress);
                 chbTowarNaAdresDostawy.Checked = KontrEdytowany.TowarNaAdresDostawy == "T" ? true : false;
 				cbMPF.Checked = KontrEdytowany.MPF=="T" ? true : false;
 				cbGP.Checked = KontrEdytowany.GP == "T" ? true : false;
@@ -343,7 +343,7 @@ namespace SelroTro.Kontrahenci
 		private void rbRBOdblokowany_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// Shared handler: the detailed blocking limits are editable only under the "by
-			// settings" blocking kind.
+			// settings" blocking kind, and only with the KZD right.
 			if(rbRBOdblokowany.Checked || rbRBZablokowany.Checked)
 			{
 				cbBlokadaNIP.Enabled = false;
@@ -353,7 +353,7 @@ namespace SelroTro.Kontrahenci
 				edBlokadaKwota.Enabled = false;
 				gbOdblokowanie.Enabled = false;
 			}
-			if(rbRBUstawienia.Checked)
+			if(rbRBUstawienia.Checked && anZmianaBlokad.Prawo)
 			{
 				cbBlokadaNIP.Enabled = true;
 				cbWZWierzytelnosc.Enabled = true;
@@ -366,7 +366,7 @@ namespace SelroTro.Kontrahenci
 
 		private void rbOCBrak_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if(rbOCTerminowe.Checked)
+			if(rbOCTerminowe.Checked && anZmianaBlokad.Prawo)
 				edOCDataDo.Enabled = true;
 			else
 				edOCDataDo.Enabled = false;
@@ -382,15 +382,15 @@ namespace SelroTro.Kontrahenci
 		{
 			if(rbPlatnoscDni.Checked)
 			{
-				edPlatnoscDni.Enabled = true;
+				edPlatnoscDni.Enabled = anZmianaSposobuPlatnosci.Prawo;
 				edPlatnoscDzien.Enabled = false;
 				edPlatnoscMiesiac.Enabled = false;
 			}
 			else
 			{
 				edPlatnoscDni.Enabled = false;
-				edPlatnoscDzien.Enabled = true;
-				edPlatnoscMiesiac.Enabled = true;
+				edPlatnoscDzien.Enabled = anZmianaSposobuPlatnosci.Prawo;
+				edPlatnoscMiesiac.Enabled = anZmianaSposobuPlatnosci.Prawo;
 			}
 		}
 
@@ -489,8 +489,8 @@ namespace SelroTro.Kontrahenci
 		/// Keeps head-office links in step with the checkbox compared with the stored Centrala
 		/// flag. If the contractor stays a head office and its Fiks changed, the new Fiks is copied
 		/// to all branches. If it becomes a head office, it is removed as a branch of another. If
-		/// the box is unchecked while the stored flag is "T", it is added as a branch of
-		/// _newCentral, which must be set at that point.
+		/// the box is unchecked and a head office was chosen (_newCentral), it is added as a
+		/// branch of it, also when it was a branch of another one before.
 		/// </summary>
 		private void HandleCentralSubRelation_Edited(int kontr_id)
 		{
@@ -509,7 +509,7 @@ namespace SelroTro.Kontrahenci
 							if(subContrahents != null && subContrahents.Count() != 0)
 							{
 								Teksty.Info(string.Format($"Fiks zostanie zaaktualizowany w następującej liczbie pod filii: {subContrahents.Count()}"));
-								zwr.UpdateSubContrahentsFiks(subContrahents, edFiks.Text);
+								zwr.UpdateSubContrahentsFiks(subContrahents, KontrNowy.Fiks);
 							}
 						}
 					}
@@ -521,7 +521,7 @@ namespace SelroTro.Kontrahenci
 			}
 			else //byla centrala
 			{
-				if(KontrEdytowany.Centrala.Equals("T"))				
+				if(_newCentral != null)
 				{
 					zwr.AddSubContrahent(_newCentral.Kontr_id, kontr_id);
 				}

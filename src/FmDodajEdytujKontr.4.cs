@@ -133,12 +133,12 @@ namespace SelroTro.Kontrahenci
 
                 }
                 // The fiks duplicate check applies only to a head office (chCentrala) with a
-                // non-blank number.
+                // non-blank number, padded to five digits as it is stored.
                 if (_nowy || (KontrEdytowany != null && KontrEdytowany.Fiks != edFiks.Text))
                 {
                     if (chCentrala.Checked && edFiks.Text.Trim() != "")
                     {
-                        DataTable tblFiks = zwKontr.SprawdzFiks(edFiks.Text);
+                        DataTable tblFiks = zwKontr.SprawdzFiks(edFiks.Text.PadLeft(5, '0'));
                         // A single match that is this same partner is not a conflict; two or more
                         // matches always show the dialog.
                         if (tblFiks.Rows.Count == 1)
@@ -399,9 +399,9 @@ namespace SelroTro.Kontrahenci
             if (chBlokadaSposobuPlat.Checked)
                 blokadaSposobuPlat = "T";
 
-            // A MotoNet number already used elsewhere blocks saving; the check runs only for a new
-            // partner or a changed number.
-            if ((KontrEdytowany != null && KontrEdytowany.Nr_motonet != edMotonet.Text) || KontrEdytowany == null)
+            // A MotoNet number already used elsewhere blocks saving (not cancelling); the check runs
+            // only for a new partner or a changed number.
+            if (!anuluj && ((KontrEdytowany != null && KontrEdytowany.Nr_motonet != edMotonet.Text) || KontrEdytowany == null))
             {
                 ZWKontrahent zwKontr = new ZWKontrahent();
                 if (edMotonet.Text.Trim() != "" && zwKontr.SprawdzNumerMotonet(edMotonet.Text))
@@ -470,10 +470,10 @@ namespace SelroTro.Kontrahenci
                 InnyNumer = edOdbiorcaInnyNumer.Text
             } : null;
 
-            if (KontrNowy.Odbiorca != null)
+            if (!anuluj && KontrNowy.Odbiorca != null)
             {
                 // A local government unit buyer needs at least one of NIP, KSeF identifier or
-                // other number.
+                // other number (checked on saving, not on cancelling).
                 if (cbJST.Checked &&
                     string.IsNullOrEmpty(edOdbiorcaNip.Text) &&
                     string.IsNullOrEmpty(edOdbiorcaIDKsef.Text) &&
@@ -486,16 +486,17 @@ namespace SelroTro.Kontrahenci
                 }
             }
 
-            // The external service endpoints are saved before validation finishes and before the
-            // partner is saved, so they stay saved even if a later check stops the save.
-            if (KontrEdytowany != null && KontrEdytowany.DostawcaOnLine != null && KontrEdytowany.DostawcaOnLine.InterfejsId == 0)
+            // The external service endpoints are saved (not on cancel) before validation finishes
+            // and before the partner is saved, so they stay saved even if a later check stops the
+            // save.
+            if (!anuluj && KontrEdytowany != null && KontrEdytowany.DostawcaOnLine != null && KontrEdytowany.DostawcaOnLine.InterfejsId == 0)
             {
                 SaveExternalService();
             }
 
-            // NIP checksum validation applies only to domestic partners and only when the NIP is
-            // new or changed.
-            if (rodzaj == "K")
+            // NIP checksum validation applies only to saving domestic partners and only when the
+            // NIP is new or changed.
+            if (!anuluj && rodzaj == "K")
             {
                 if (_nowy || (KontrEdytowany != null && KontrNowy.Nipx != KontrEdytowany.Nipx))
                 {
@@ -556,7 +557,8 @@ namespace SelroTro.Kontrahenci
                     // Discount positions are updated before the result code is checked, so they
                     // run even when the update returns 's', 'z' or 'b'.
                     _editContractorDiscoutHanlder.UpdatePositionsBasedOnProfileNo(KontrEdytowany.Kontr_id, _profileNo);
-                    if (kontrnr > 0)
+                    // Addresses and head-office links follow only a stored update ('o').
+                    if (kontrnr > 0 && wynik == 'o')
                     {
                         SaveContractorAddresses(KontrEdytowany.Kontr_id, false);
                         HandleCentralSubRelation_Edited(kontrnr);

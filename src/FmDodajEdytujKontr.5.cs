@@ -608,6 +608,9 @@ namespace SelroTro.Kontrahenci
             int statusId = (int)cbStatusSpolki.SelectedValue;
             var statusSpolki = slownikStatusow[statusId];
             ZmianaEdycjiTerminuPlatnosciDostepny();
+            // As at start-up: only the boxes of the chosen payment term, and the KEK lock kept.
+            rbPlatnoscDni_CheckedChanged(null, null);
+            if (!CLAkcja.SprawdzPrawo("KEK")) ZablokujGrupe(gbPlatnosci);
             // The reminder appears only when the status requires a number, none is entered,
             // checking is on and the contractor is new or a copy.
             if (!statusSpolki.PeselWymagany)
@@ -795,8 +798,8 @@ namespace SelroTro.Kontrahenci
             var progress = new FmProgressMaly();
             progress.Pokaz();
             // The progress window covers only building the dialog, which loads the open matters,
-            // and is closed before the modal dialog shows.
-            FmZalegleSprawy zalegleSprawy = new FmZalegleSprawy(KontrEdytowany.Kontr_id);
+            // and is closed before the modal dialog shows. A new partner (id 0) has none.
+            FmZalegleSprawy zalegleSprawy = new FmZalegleSprawy(KontrEdytowany?.Kontr_id ?? 0);
             progress.Zamknij();
             var dialogResult = zalegleSprawy.ShowDialog();
             if (dialogResult == System.Windows.Forms.DialogResult.Cancel)

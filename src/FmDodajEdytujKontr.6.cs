@@ -255,7 +255,7 @@ namespace SelroTro.Kontrahenci
         /// <summary>
         /// When the print kind is changed to "P" while automatic WZ is on, the user chooses to
         /// switch automatic WZ off. Otherwise the print kind goes back to the contractor's stored
-        /// value.
+        /// value (a new contractor has none, so it stays).
         /// </summary>
         private void cbRodzajWz_DropDownClosed(object sender, EventArgs e)
         {
@@ -263,7 +263,7 @@ namespace SelroTro.Kontrahenci
             {
                 if (Teksty.Pytanie("Konfiguracja rodzaju wydruku jest potrzebna do automatycznego wydruku WZ. Czy chesz wyłączyć automatyczny wydruk ?") == DialogResult.Yes)
                     cbAutomatyczneWystawWz.Checked = false;
-                else
+                else if (KontrEdytowany != null)
                     cbRodzajWz.SelectedValue = KontrEdytowany.Rodzaj_wydruku_wz;
             }
         }
@@ -653,12 +653,10 @@ namespace SelroTro.Kontrahenci
             ZWIntegrations zwi = new ZWIntegrations();
             _existingContractor = zwi.GetContractorExtended(KontrEdytowany.Kontr_id);
 
-            if (_existingContractor != null)
-            {
-                _useContractorCommonAddress = !_existingContractor.CommonAddress.IsEmpty();
-                _useContractorDeliveryAddress = !_existingContractor.DeliveryAddress.IsEmpty();
-                _useContractorInvoiceAddress = !_existingContractor.InvoiceAddress.IsEmpty();
-            }
+            // A head office with no extended record fills the addresses from its own columns.
+            _useContractorCommonAddress = _existingContractor != null && !_existingContractor.CommonAddress.IsEmpty();
+            _useContractorDeliveryAddress = _existingContractor != null && !_existingContractor.DeliveryAddress.IsEmpty();
+            _useContractorInvoiceAddress = _existingContractor != null && !_existingContractor.InvoiceAddress.IsEmpty();
 
             Text = Teksty.ZwrocTekst(116);
             WypelnijPolaDoEdycji();
@@ -736,7 +734,7 @@ namespace SelroTro.Kontrahenci
             {
                 Centrala = new CLKontrahent(z.ZaladujKontrahenta(id_central));
                 edCentrala.Text = Centrala.Skrot;
-                chCentrala.Enabled = true;
+                chCentrala.Enabled = CLAkcja.SprawdzPrawo("KEA");
                 chCentrala.Checked = false;
                 edFiks.Enabled = false;
 

@@ -89,6 +89,9 @@ namespace SelroTro.Kontrahenci
         public FmDodajEdytujKontr(Int32 kontr_id, Boolean klient_kontr, Decimal rownum, Boolean _kopia)
         {
             InitializeComponent();
+            // Cancel decides in Zapisz whether the window closes (question 472), so the button
+            // itself sets no result (Mono would close the modal window on it at once).
+            btAnuluj.DialogResult = DialogResult.None;
 
             Teksty = new CLKomunikaty();
 
@@ -405,9 +408,9 @@ namespace SelroTro.Kontrahenci
         {
             cbSposobPlatnosci.SelectedValue = SposobPlatnosci.GotowkaID;
             chTylkoNatychmSposPlat.Checked = true;
-            edPlatnoscDni.Text = "0";
-            edBlokadaDni.Text = CLConfig.OdczytajWartoscGlobal("BLOKADA_DNI");
-            edBlokadaKwota.Text = CLConfig.OdczytajWartoscGlobal("BLOKADA_KWOTA");
+            edPlatnoscDni.Value = 0;
+            edBlokadaDni.Value = CLConfig.OdczytajWartoscGlobal("BLOKADA_DNI").ToDecimal();
+            edBlokadaKwota.Value = CLConfig.OdczytajWartoscGlobal("BLOKADA_KWOTA").ToDecimal();
             rbRBUstawienia.Checked = true;
             cbWZWierzytelnosc.Checked = true;
             cbStatusSpolki.SelectedValue = 0;

@@ -71,8 +71,9 @@ namespace SelroTro.ObiektyDanych
                 pobieranie_faktur_data, moto_profit, priorytet_id_wz, additional_information, automatycznie_wystaw_wz, min_logistyczne, print_kind_proforma.ToString(), odblokowanie_na_gotowke, pozycja, kolor_id,
                 tylko_natychmiastowe_sp_plat, koszt_transportu
             };
+            // DateTime.MinValue is the editor's "no date"; the record keeps it empty, as it reads it.
             for (int i = 0; i < Pola.Length; i++)
-                if (Pola[i] != null) wiersz[Pola[i]] = wartosci[i] ?? DBNull.Value;
+                if (Pola[i] != null) wiersz[Pola[i]] = wartosci[i] == null || Equals(wartosci[i], DateTime.MinValue) ? DBNull.Value : wartosci[i];
             Rabaty = rabaty ?? new Dictionary<int, CLRabat>();
             Row_number = row_number;
         }
@@ -361,11 +362,12 @@ namespace SelroTro.ObiektyDanych
             return suma % 11 == nip[9] - '0';
         }
 
-        /// <summary>True when any stored value or discount differs from stary. The flag (false in the
-        /// module) changes nothing.</summary>
+        /// <summary>True when any stored value, discount or the buyer data differs from stary. The flag
+        /// (false in the module) changes nothing.</summary>
         public bool SprawdzZmiany(CLKontrahent stary, bool klientKontrahenta)
         {
-            return Pola.Any(p => p != null && p != "uzyt_id" && Rozne(wiersz[p], stary.wiersz[p])) || !PorownajRabaty(Rabaty, stary.Rabaty);
+            return Pola.Any(p => p != null && p != "uzyt_id" && Rozne(wiersz[p], stary.wiersz[p])) || !PorownajRabaty(Rabaty, stary.Rabaty)
+                || OpisOdbiorcy(Odbiorca) != OpisOdbiorcy(stary.Odbiorca);
         }
 
         /// <summary>Replaces the partner's stored discounts with the non-default ones of the set.</summary>
@@ -436,11 +438,18 @@ namespace SelroTro.ObiektyDanych
                 r.IsNull("uzyt_nazwisko_imie") ? null : Tabele.Tekst(r, "uzyt_nazwisko_imie")));
         }
 
-        /// <summary>The compared part of a discount; null gives the default discount.</summary>
+        /// <summary>The compared part of a discount (numbers by value: 0 = 0.00); null gives the default discount.</summary>
         private static string OpisRabatu(CLRabat r)
         {
             return r == null ? OpisRabatu(new CLRabat(0, 0m, "N", "B", "T", 0m))
-                : string.Join("|", r.Rabat.ToString(CultureInfo.InvariantCulture), r.Zrodlo, r.KontrolaMarzy, r.MinMarza.ToString(CultureInfo.InvariantCulture));
+                : string.Join("|", r.Rabat.ToString("0.##########", CultureInfo.InvariantCulture), r.Zrodlo, r.KontrolaMarzy, r.MinMarza.ToString("0.##########", CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>The compared buyer data; none and an empty one are alike.</summary>
+        private static string OpisOdbiorcy(DcKontrOdbiorca o)
+        {
+            var opis = o == null ? "" : string.Join("|", o.Kod, o.Miejscowosc, o.Nazwa, o.UlicaNr, o.Nip, o.IDKsef, o.InnyNumer, o.JST == "T" ? "T" : "");
+            return opis.Replace("|", "") == "" ? "" : opis;
         }
 
         /// <summary>Values differ unless equal as values (5 = 5.00) or as text (null = "").</summary>

@@ -87,10 +87,11 @@ namespace SelroTro.Zwrotnica
 
     public class ZWIntegrations
     {
-        /// <summary>The partner's addresses; null for an unknown partner.</summary>
+        /// <summary>The partner's addresses; null for an unknown partner or one with no extended
+        /// record (no address stored yet).</summary>
         public ContractorExtended GetContractorExtended(int kontrId)
         {
-            if (Tabele.Kontrahent(kontrId) == null) return null;
+            if (Tabele.Kontrahent(kontrId) == null || Tabele.Wiersze("adresy_kontrahenta", "kontr_id", kontrId).Count == 0) return null;
             return new ContractorExtended
             {
                 CommonAddress = Adres(kontrId, AddressType.ContractorAddress),
