@@ -38,6 +38,15 @@ namespace Host
             }
         }
 
+        /// <summary>A module's shortcut opens it (Mono does not act on the shortcuts of menu items).</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            var modul = CLModuly.ListaModulow.FirstOrDefault(m => m.Value.Opis.SkrotKlawiszowy == keyData && keyData != Keys.None);
+            if (modul.Value == null) return base.ProcessCmdKey(ref msg, keyData);
+            Otworz(modul.Key);
+            return true;
+        }
+
         public FmModulBazowy Otworz(string nazwa)
         {
             var okno = CLModuly.ListaModulow[nazwa].CreateInstance(new object());
