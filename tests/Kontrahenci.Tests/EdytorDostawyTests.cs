@@ -20,23 +20,10 @@ namespace Kontrahenci.Tests
             Formy.NowaBaza();
         }
 
-        private static FmDodajEdytujKontr Otworz(int kontrId)
-        {
-            var okno = new FmDodajEdytujKontr(kontrId, false, 0, false);
-            okno.Show();
-            Application.DoEvents();
-            return okno;
-        }
-
         private static void Zakladka(Form okno, string strona)
         {
             Formy.Pole<TabControl>(okno, "tcKontrahent").SelectedTab = Formy.Pole<TabPage>(okno, strona);
             Application.DoEvents();
-        }
-
-        private static void Tekst(Form okno, string pole, string tekst)
-        {
-            Formy.Pole<Control>(okno, pole).Text = tekst;
         }
 
         private static ContainerListView Lista(Form okno, string nazwa)
@@ -61,7 +48,7 @@ namespace Kontrahenci.Tests
             if (Formy.Pole<Button>(okno, "btNowaDostawa").Enabled) Formy.Klik(okno, "btNowaDostawa");
             Formy.Pole<ComboBox>(okno, "cbDostawa").SelectedValue = dostId;
             Formy.Pole<ComboBox>(okno, "cbTrasa").SelectedValue = trId;
-            Tekst(okno, "edDostawaKoment", komentarz);
+            Formy.Ustaw(okno, "edDostawaKoment", komentarz);
             Formy.Klik(okno, "btZapiszDostawe");
             if (Formy.Pole<Button>(okno, "btAnulujDostawe").Enabled) Formy.Klik(okno, "btAnulujDostawe");
         }
@@ -73,19 +60,14 @@ namespace Kontrahenci.Tests
             Teksty.Odpowiedzi.Clear();
         }
 
-        private static DataRow[] Wiersze(string tabela, int kontrId)
-        {
-            return Baza.Tabela(tabela).Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["kontr_id"]) == kontrId).ToArray();
-        }
-
         private static string[] Dostawy(int kontrId)
         {
-            return Wiersze("dostawy_kontrahenta", kontrId).Select(r => r["dost_id"] + "/" + r["tr_id"] + "/" + r["komentarz"]).OrderBy(s => s).ToArray();
+            return Formy.Wiersze("dostawy_kontrahenta", kontrId).Select(r => r["dost_id"] + "/" + r["tr_id"] + "/" + r["komentarz"]).OrderBy(s => s).ToArray();
         }
 
         private static object Kontrahent(int kontrId, string kolumna)
         {
-            return Wiersze("kontrahenci", kontrId).Single()[kolumna];
+            return Formy.Wiersze("kontrahenci", kontrId).Single()[kolumna];
         }
 
         private static int Nowy()
@@ -93,23 +75,18 @@ namespace Kontrahenci.Tests
             return Baza.Tabela("kontrahenci").Rows.Cast<DataRow>().Max(r => Convert.ToInt32(r["kontr_id"]));
         }
 
-        private static void Synchronizacja()
-        {
-            Baza.Tabela("konfiguracja").Rows.Cast<DataRow>().Single(r => (string)r["klucz"] == "SynchronizacjaTrasMCO")["wartosc"] = "T";
-        }
-
         [Fact]
         public void DostawyEdytowanegoKontrahenta()
         {
-            Synchronizacja();
-            using (var okno = Otworz(1))
+            Formy.Ustawienie("SynchronizacjaTrasMCO", "T");
+            using (var okno = Formy.Edytor(1))
             {
                 Zakladka(okno, "pageDostawy");
                 Assert.Equal(new[] { "Dostawa poranna", "Dostawa popołudniowa" }, Kolumna(okno, "tvDostawy", 0));
 
                 Dostawa(okno, 3, 2, "Brama 2" + Environment.NewLine + "dzwonek");
                 Assert.Contains("3/2/Brama 2<br>dzwonek", Dostawy(1));
-                Assert.Equal(3, Wiersze("mco_trasy", 1).Length);
+                Assert.Equal(3, Formy.Wiersze("mco_trasy", 1).Length);
 
                 Formy.Klik(okno, "btNowaDostawa");
                 Formy.Pole<ComboBox>(okno, "cbDostawa").SelectedValue = 4;
@@ -137,25 +114,25 @@ namespace Kontrahenci.Tests
         [Fact]
         public void DostawyZSzablonu()
         {
-            Synchronizacja();
-            using (var okno = Otworz(4))
+            Formy.Ustawienie("SynchronizacjaTrasMCO", "T");
+            using (var okno = Formy.Edytor(4))
             {
                 Zakladka(okno, "pageDostawy");
                 Formy.OdpowiedzOknu<FmWczytajSzablonyDostaw>(d =>
                 {
                     Formy.Pole<TreeView>(d, "routesWithDeliveriesTemplatesTrv").Nodes[0].Nodes[0].Checked = true;
-                    Tekst(d, "deliveryComment", "z szablonu");
+                    Formy.Ustaw(d, "deliveryComment", "z szablonu");
                     Formy.Klik(d, "loadSelectedTemplatesBt");
                 });
                 Formy.Klik(okno, "btWczytajDostaweZSzablonu");
                 Assert.Equal(new[] { "Dostawa poranna", "Dostawa popołudniowa" }, Kolumna(okno, "tvDostawy", 0));
                 Assert.Equal(new[] { "1/1/z szablonu", "2/1/z szablonu" }, Dostawy(4));
-                Assert.Equal(2, Wiersze("mco_trasy", 4).Length);
+                Assert.Equal(2, Formy.Wiersze("mco_trasy", 4).Length);
             }
 
             // Without KEP no delivery can be added, from a template neither.
             CLUzytkownik.Zaloguj(2);
-            using (var okno = Otworz(4))
+            using (var okno = Formy.Edytor(4))
             {
                 Zakladka(okno, "pageDostawy");
                 Assert.False(Formy.Pole<Button>(okno, "btWczytajDostaweZSzablonu").Enabled);
@@ -167,7 +144,7 @@ namespace Kontrahenci.Tests
         {
             // A courier partner takes another courier, refuses a plain delivery, and its route code
             // follows the list's day and hour.
-            using (var okno = Otworz(2))
+            using (var okno = Formy.Edytor(2))
             {
                 Zakladka(okno, "pageDostawy");
                 Dostawa(okno, 5, 3);
@@ -182,10 +159,10 @@ namespace Kontrahenci.Tests
             // A new partner keeps the same rules; its deliveries, those from a template too, are
             // written once it is saved.
             Teksty.Pokazane.Clear();
-            using (var okno = Otworz(0))
+            using (var okno = Formy.Edytor(0))
             {
-                Tekst(okno, "edSkrot", "NOWYKURIER");
-                Tekst(okno, "edNazwa", "Nowy kurierski");
+                Formy.Ustaw(okno, "edSkrot", "NOWYKURIER");
+                Formy.Ustaw(okno, "edNazwa", "Nowy kurierski");
                 Zakladka(okno, "pageDostawy");
                 Dostawa(okno, 4, 3);
                 Dostawa(okno, 5, 3);
@@ -196,10 +173,10 @@ namespace Kontrahenci.Tests
                 Assert.Equal(new[] { "4/3/", "5/3/" }, Dostawy(Nowy()));
                 Assert.Equal("KGKR_KUKR", Kontrahent(Nowy(), "trasa_kod"));
             }
-            using (var okno = Otworz(0))
+            using (var okno = Formy.Edytor(0))
             {
-                Tekst(okno, "edSkrot", "NOWYSZABLON");
-                Tekst(okno, "edNazwa", "Nowy z szablonu");
+                Formy.Ustaw(okno, "edSkrot", "NOWYSZABLON");
+                Formy.Ustaw(okno, "edNazwa", "Nowy z szablonu");
                 Zakladka(okno, "pageDostawy");
                 Formy.OdpowiedzOknu<FmWczytajSzablonyDostaw>(d =>
                 {
@@ -217,7 +194,7 @@ namespace Kontrahenci.Tests
         [Fact]
         public void ZamowieniaOnline()
         {
-            using (var okno = Otworz(3))
+            using (var okno = Formy.Edytor(3))
             {
                 Zakladka(okno, "pageZamOnline");
                 Assert.Equal("http://localhost:8082/api", Formy.Pole<TextBox>(okno, "tbExternalServiceBasic").Text);
@@ -225,12 +202,12 @@ namespace Kontrahenci.Tests
 
                 Formy.OdpowiedzOknu<FmDodajEdytujNumery>(d =>
                 {
-                    Tekst(d, "edFiks", "12347"); Tekst(d, "edMotonet", "1236"); Tekst(d, "edPin", "3333"); Tekst(d, "edNazwa", "Gdańsk");
+                    Formy.Ustaw(d, "edFiks", "12347"); Formy.Ustaw(d, "edMotonet", "1236"); Formy.Ustaw(d, "edPin", "3333"); Formy.Ustaw(d, "edNazwa", "Gdańsk");
                     Formy.Klik(d, "btZapisz");
                 });
                 Formy.Klik(okno, "btDodajNumer");
                 Zaznacz(okno, "tvNumery", "12346");
-                Formy.OdpowiedzOknu<FmDodajEdytujNumery>(d => { Tekst(d, "edNazwa", "Kraków"); Formy.Klik(d, "btZapisz"); });
+                Formy.OdpowiedzOknu<FmDodajEdytujNumery>(d => { Formy.Ustaw(d, "edNazwa", "Kraków"); Formy.Klik(d, "btZapisz"); });
                 Formy.Klik(okno, "btEdytujNumer");
                 Assert.Equal(new[] { "Centrala", "Kraków", "Gdańsk" }, Kolumna(okno, "tvNumery", 3));
 
@@ -248,75 +225,75 @@ namespace Kontrahenci.Tests
                 Teksty.Odpowiedzi.Enqueue(DialogResult.OK);
                 Formy.Pole<CheckBox>(okno, "cbMPF").Checked = true;
                 Assert.True(Formy.Pole<GroupBox>(okno, "gbKomisNumery").Visible);
-                Tekst(okno, "edKomisFiks", "77777");
-                Tekst(okno, "edDostawcaWS1", "http://nowy/ws1");
-                Tekst(okno, "tbExternalServiceBasic", "http://nowy/api");
+                Formy.Ustaw(okno, "edKomisFiks", "77777");
+                Formy.Ustaw(okno, "edDostawcaWS1", "http://nowy/ws1");
+                Formy.Ustaw(okno, "tbExternalServiceBasic", "http://nowy/api");
                 Zapisz(okno);
-                Assert.Equal(new object[] { "http://nowy/ws1", "T", "77777" }, new[] { "ws1", "mpf", "komis_fiks" }.Select(k => Wiersze("dostawcy_online", 3).Single()[k]).ToArray());
-                Assert.Equal("http://nowy/api", Wiersze("uslugi_zewnetrzne", 3).Single(r => (int)r["filia_id"] == 1)["basic"]);
+                Assert.Equal(new object[] { "http://nowy/ws1", "T", "77777" }, new[] { "ws1", "mpf", "komis_fiks" }.Select(k => Formy.Wiersze("dostawcy_online", 3).Single()[k]).ToArray());
+                Assert.Equal("http://nowy/api", Formy.Wiersze("uslugi_zewnetrzne", 3).Single(r => (int)r["filia_id"] == 1)["basic"]);
             }
 
             // The supplier record comes with the ticked box and goes with the unticked one, but not
             // while its numbers are in use.
-            using (var okno = Otworz(1))
+            using (var okno = Formy.Edytor(1))
             {
                 Formy.Pole<CheckBox>(okno, "chBDostawca").Checked = true;
                 Formy.Pole<CheckBox>(okno, "chBDostawcaOnLine").Checked = true;
-                Assert.Single(Wiersze("dostawcy_online", 1));
+                Assert.Single(Formy.Wiersze("dostawcy_online", 1));
                 Formy.Pole<CheckBox>(okno, "chBDostawcaOnLine").Checked = false;
-                Assert.Empty(Wiersze("dostawcy_online", 1));
+                Assert.Empty(Formy.Wiersze("dostawcy_online", 1));
             }
-            using (var okno = Otworz(3))
+            using (var okno = Formy.Edytor(3))
             {
                 Teksty.Odpowiedzi.Enqueue(DialogResult.OK);
                 Formy.Pole<CheckBox>(okno, "chBDostawcaOnLine").Checked = false;
                 Assert.True(Formy.Pole<CheckBox>(okno, "chBDostawcaOnLine").Checked);
-                Assert.Single(Wiersze("dostawcy_online", 3));
+                Assert.Single(Formy.Wiersze("dostawcy_online", 3));
 
                 // Cancel leaves the endpoints as stored.
-                Tekst(okno, "tbExternalServiceBasic", "http://porzucony/api");
+                Formy.Ustaw(okno, "tbExternalServiceBasic", "http://porzucony/api");
                 Teksty.Odpowiedzi.Enqueue(DialogResult.Yes);
                 Formy.Klik(okno, "btAnuluj");
-                Assert.Equal("http://nowy/api", Wiersze("uslugi_zewnetrzne", 3).Single(r => (int)r["filia_id"] == 1)["basic"]);
+                Assert.Equal("http://nowy/api", Formy.Wiersze("uslugi_zewnetrzne", 3).Single(r => (int)r["filia_id"] == 1)["basic"]);
             }
         }
 
         [Fact]
         public void NumeryPesel()
         {
-            using (var okno = Otworz(2))
+            using (var okno = Formy.Edytor(2))
             {
                 Zakladka(okno, "pageNumeryPesel");
                 Formy.Klik(okno, "btDodajPesel");
-                Tekst(okno, "edPesel", "12345678901");
-                Tekst(okno, "edPeselImie", "Anna");
-                Tekst(okno, "edPeselNazwisko", "Nowak");
+                Formy.Ustaw(okno, "edPesel", "12345678901");
+                Formy.Ustaw(okno, "edPeselImie", "Anna");
+                Formy.Ustaw(okno, "edPeselNazwisko", "Nowak");
                 Teksty.Odpowiedzi.Enqueue(DialogResult.OK);
                 Formy.Klik(okno, "btZapiszPesel");
                 Assert.Equal("[2013]", Teksty.Pokazane.Last());
-                Tekst(okno, "edPesel", "44051401359");
+                Formy.Ustaw(okno, "edPesel", "44051401359");
                 Formy.Klik(okno, "btZapiszPesel");
 
                 Zaznacz(okno, "lvNumeryPesel", "75041224395");
                 Formy.Klik(okno, "btEdytujPesel");
-                Tekst(okno, "edPeselImie", "Janusz");
+                Formy.Ustaw(okno, "edPeselImie", "Janusz");
                 Formy.Klik(okno, "btZapiszPesel");
                 Assert.Equal(new[] { "Janusz Kowalski", "Anna Nowak" }, Kolumna(okno, "lvNumeryPesel", 1));
 
                 Formy.Klik(okno, "btDodajPesel");
-                Tekst(okno, "edPesel", "02070803628"); Tekst(okno, "edPeselImie", "Ewa"); Tekst(okno, "edPeselNazwisko", "Lis");
+                Formy.Ustaw(okno, "edPesel", "02070803628"); Formy.Ustaw(okno, "edPeselImie", "Ewa"); Formy.Ustaw(okno, "edPeselNazwisko", "Lis");
                 Formy.Klik(okno, "btZapiszPesel");
                 Zaznacz(okno, "lvNumeryPesel", "02070803628");
                 Teksty.Odpowiedzi.Enqueue(DialogResult.Yes);
                 Formy.Klik(okno, "btUsunPesel");
                 Zapisz(okno);
                 Assert.Equal(new[] { "44051401359 Anna Nowak", "75041224395 Janusz Kowalski" },
-                    Wiersze("pesele_kontrahenta", 2).Select(r => r["pesel"] + " " + r["imie"] + " " + r["nazwisko"]).OrderBy(s => s).ToArray());
+                    Formy.Wiersze("pesele_kontrahenta", 2).Select(r => r["pesel"] + " " + r["imie"] + " " + r["nazwisko"]).OrderBy(s => s).ToArray());
             }
 
             // Without KWP the number is masked and cannot be edited.
             CLUzytkownik.Zaloguj(2);
-            using (var okno = Otworz(2))
+            using (var okno = Formy.Edytor(2))
             {
                 Assert.Equal(new[] { "***********" }, Kolumna(okno, "lvNumeryPesel", 0).Take(1).ToArray());
                 Assert.False(Formy.Pole<Button>(okno, "btDodajPesel").Enabled);
@@ -324,10 +301,10 @@ namespace Kontrahenci.Tests
 
             // A new sole trader cannot be saved without a PESEL.
             CLUzytkownik.Zaloguj(1);
-            using (var okno = Otworz(0))
+            using (var okno = Formy.Edytor(0))
             {
-                Tekst(okno, "edSkrot", "JDG");
-                Tekst(okno, "edNazwa", "Jan Bez Pesela");
+                Formy.Ustaw(okno, "edSkrot", "JDG");
+                Formy.Ustaw(okno, "edNazwa", "Jan Bez Pesela");
                 Teksty.Odpowiedzi.Enqueue(DialogResult.OK);
                 Formy.Pole<ComboBox>(okno, "cbStatusSpolki").SelectedValue = 2;
                 Zapisz(okno);
@@ -339,7 +316,7 @@ namespace Kontrahenci.Tests
         [Fact]
         public void Atrybuty()
         {
-            using (var okno = Otworz(1))
+            using (var okno = Formy.Edytor(1))
             {
                 Zakladka(okno, "attributesPage");
                 Assert.Equal(new[] { "Sieć MotoPartner", "Dostawa 24h" }, Kolumna(okno, "contractorAttributesListView", 0));
@@ -357,7 +334,7 @@ namespace Kontrahenci.Tests
                 Assert.Equal(new[] { "Dostawa 24h", "Program lojalnościowy", "Kontrola kredytowa" }, Kolumna(okno, "contractorAttributesListView", 0));
                 Assert.Equal(new[] { "Płatnik VAT UE", "Sieć MotoPartner" }, Kolumna(okno, "allAttributesListView", 0));
                 Zapisz(okno);
-                Assert.Equal(new[] { 2, 3, 5 }, Wiersze("atrybuty_kontrahenta", 1).Select(r => Convert.ToInt32(r["atrybut_id"])).OrderBy(i => i).ToArray());
+                Assert.Equal(new[] { 2, 3, 5 }, Formy.Wiersze("atrybuty_kontrahenta", 1).Select(r => Convert.ToInt32(r["atrybut_id"])).OrderBy(i => i).ToArray());
             }
         }
     }

@@ -39,8 +39,8 @@ namespace Kontrahenci.Tests
         public void OtwarciePokazujeZapisaneWartosci()
         {
             // AUTOMAX keeps its addresses also in the extended record: those are shown.
-            Wiersze("adresy_kontrahenta", 1).First(r => (string)r["rodzaj"] == "ContractorAddress")["ulica"] = "ul. Rozszerzona 3";
-            using (var f = Edytor(1))
+            Formy.Wiersze("adresy_kontrahenta", 1).First(r => (string)r["rodzaj"] == "ContractorAddress")["ulica"] = "ul. Rozszerzona 3";
+            using (var f = Formy.Edytor(1))
             {
                 Assert.Equal(new[] { "ul. Rozszerzona 3", "AUTOMAX - magazyn", "AUTOMAX", "558-073-02-19", "00101", "0101", "52,1934", "Warsztat", "AUTOMAX - magazyn centralny", "Przelew" },
                     new[] { "edUlica", "edDNazwa", "edSkrot", "nipTextBox", "edFiks", "edMotonet", "tbPosLat", "cbProfilRabat", "edOdbiorcaNazwa", "cbSposobPlatnosci" }.Select(n => Tekst(f, n)));
@@ -48,12 +48,12 @@ namespace Kontrahenci.Tests
                 Assert.True(Zaznaczone(f, "chbTP") && Zaznaczone(f, "rbRBUstawienia") && Zaznaczone(f, "chCentrala") && !Zaznaczone(f, "chbEE"));
             }
             // DELTA has no extended record: its own columns are shown.
-            using (var f = Edytor(3))
+            using (var f = Formy.Edytor(3))
             {
                 Assert.Equal("ul. Głogowska 210", Tekst(f, "edUlica"));
                 Assert.Equal("POL", P<ComboBox>(f, "cmbCountry").SelectedValue);
             }
-            using (var f = Edytor(7))
+            using (var f = Formy.Edytor(7))
             {
                 Assert.Equal(new object[] { "DEU", "DEU", 1 }, new[] { "cmbCountry", "cmbFCountry", "cbWaluta" }.Select(n => P<ComboBox>(f, n).SelectedValue));
                 Assert.True(Zaznaczone(f, "rbUnijny") && Zaznaczone(f, "chbEE") && Zaznaczone(f, "chBDostawca") && !Zaznaczone(f, "chBOdbiorca"));
@@ -63,8 +63,8 @@ namespace Kontrahenci.Tests
         [Fact]
         public void NowyKontrahentDostajeWartosciDomyslne()
         {
-            Ustawienie("FiksGenerowanyAutomatycznie", "T");
-            using (var f = Edytor(0))
+            Formy.Ustawienie("FiksGenerowanyAutomatycznie", "T");
+            using (var f = Formy.Edytor(0))
             {
                 Assert.Equal(SposobPlatnosci.GotowkaID, P<ComboBox>(f, "cbSposobPlatnosci").SelectedValue);
                 Assert.True(Zaznaczone(f, "chTylkoNatychmSposPlat"));
@@ -75,11 +75,11 @@ namespace Kontrahenci.Tests
                 Formy.Klik(f, "btAnuluj");
             }
             // The province of the last new partner is offered again.
-            using (var f = Edytor(0))
+            using (var f = Formy.Edytor(0))
                 Assert.Equal(5, P<ComboBox>(f, "cbWoj").SelectedIndex);
             // A copy, as the list makes it, gets the same payment and block defaults.
             int kopia = new ZWKontrahent().KopiujKontrahenta(2, 1);
-            using (var f = Edytor(kopia, true))
+            using (var f = Formy.Edytor(kopia, true))
             {
                 Assert.Equal(SposobPlatnosci.GotowkaID, P<ComboBox>(f, "cbSposobPlatnosci").SelectedValue);
                 Assert.Equal(new[] { 30m, 5000m, 0m }, new[] { "edBlokadaDni", "edBlokadaKwota", "edPlatnoscDni" }.Select(n => P<NumericUpDown>(f, n).Value));
@@ -95,38 +95,38 @@ namespace Kontrahenci.Tests
                 Application.DoEvents();
                 Formy.OdpowiedzOknu<FmDodajEdytujKontr>(f =>
                 {
-                    Odp(DialogResult.OK, DialogResult.OK, DialogResult.OK);
+                    Formy.Odpowiedzi(DialogResult.OK, DialogResult.OK, DialogResult.OK);
                     Formy.Klik(f, "btZapisz");
-                    Ustaw(f, "edSkrot", "NOWY*");
+                    Formy.Ustaw(f, "edSkrot", "NOWY*");
                     Formy.Klik(f, "btZapisz");
-                    Ustaw(f, "edSkrot", "NOWY");
+                    Formy.Ustaw(f, "edSkrot", "NOWY");
                     Formy.Klik(f, "btZapisz");
                     Assert.Equal(new[] { "[91]", "[1019]", "[1003]" }, Teksty.Pokazane);
-                    Ustaw(f, "edNazwa", "Nowy Sp. z o.o.");
-                    Ustaw(f, "edMiejscowosc", "Poznań");
-                    Ustaw(f, "edKod", "60-104");
-                    Ustaw(f, "edUlica", "ul. Głogowska 1");
+                    Formy.Ustaw(f, "edNazwa", "Nowy Sp. z o.o.");
+                    Formy.Ustaw(f, "edMiejscowosc", "Poznań");
+                    Formy.Ustaw(f, "edKod", "60-104");
+                    Formy.Ustaw(f, "edUlica", "ul. Głogowska 1");
                     // AUTOMAX's NIP: the dialog of partners with it; Anuluj there stops the save.
-                    Ustaw(f, "nipTextBox", "558-073-02-19");
+                    Formy.Ustaw(f, "nipTextBox", "558-073-02-19");
                     Formy.OdpowiedzOknu<FmNipTakiSam>(n => Formy.Klik(n, "btAnuluj"));
                     Formy.Klik(f, "btZapisz");
                     Assert.True(f.Visible);
                     // A MotoNet number used elsewhere, a wrong NIP checksum, a taken short name.
-                    Ustaw(f, "nipTextBox", "7790003679");
-                    Ustaw(f, "edNIP", "");
-                    Ustaw(f, "edMotonet", "0101");
-                    Odp(DialogResult.OK, DialogResult.OK, DialogResult.OK);
+                    Formy.Ustaw(f, "nipTextBox", "7790003679");
+                    Formy.Ustaw(f, "edNIP", "");
+                    Formy.Ustaw(f, "edMotonet", "0101");
+                    Formy.Odpowiedzi(DialogResult.OK, DialogResult.OK, DialogResult.OK);
                     Formy.Klik(f, "btZapisz");
-                    Ustaw(f, "edMotonet", "");
-                    Ustaw(f, "nipTextBox", "1234567890");
-                    Ustaw(f, "edNIP", "");
+                    Formy.Ustaw(f, "edMotonet", "");
+                    Formy.Ustaw(f, "nipTextBox", "1234567890");
+                    Formy.Ustaw(f, "edNIP", "");
                     Formy.Klik(f, "btZapisz");
-                    Ustaw(f, "nipTextBox", "7790003679");
-                    Ustaw(f, "edNIP", "");
-                    Ustaw(f, "edSkrot", "AUTOMAX");
+                    Formy.Ustaw(f, "nipTextBox", "7790003679");
+                    Formy.Ustaw(f, "edNIP", "");
+                    Formy.Ustaw(f, "edSkrot", "AUTOMAX");
                     Formy.Klik(f, "btZapisz");
                     Assert.Equal(new[] { "[1739]", "[1754]", "[92]" }, Teksty.Pokazane.Skip(3));
-                    Ustaw(f, "edSkrot", "NOWY");
+                    Formy.Ustaw(f, "edSkrot", "NOWY");
                     Formy.Klik(f, "btZapisz");
                 });
                 Formy.Klik(lista, "btDodaj");
@@ -149,26 +149,26 @@ namespace Kontrahenci.Tests
         [Fact]
         public void AktualizacjaZglaszaZmianeWMiedzyczasieIBlad()
         {
-            using (var f = Edytor(2))
+            using (var f = Formy.Edytor(2))
             {
                 // Another user saved MOTOSERWIS meanwhile: the stored record is loaded again.
                 Kontr(2)["wersja"] = 5;
                 Kontr(2)["fax"] = "12 999 99 99";
-                Ustaw(f, "edEmail2", "x@motoserwis.pl");
-                Odp(DialogResult.Yes);
+                Formy.Ustaw(f, "edEmail2", "x@motoserwis.pl");
+                Formy.Odpowiedzi(DialogResult.Yes);
                 Formy.Klik(f, "btZapisz");
                 Assert.Equal(new[] { "[103]" }, Teksty.Pokazane);
                 Assert.Equal(new[] { "12 999 99 99", "" }, new[] { Tekst(f, "edFax"), Tekst(f, "edEmail2") });
                 Formy.Klik(f, "btZapisz");
                 Assert.Equal(DialogResult.OK, f.DialogResult);
             }
-            using (var f = Edytor(3))
+            using (var f = Formy.Edytor(3))
             {
                 Baza.Tabela("kontrahenci").Rows.Remove(Kontr(3));
-                Odp(DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.OK);
                 Formy.Klik(f, "btZapisz");
                 Assert.Equal("[96]", Teksty.Pokazane.Last());
-                Assert.Empty(Wiersze("adresy_kontrahenta", 3));
+                Assert.Empty(Formy.Wiersze("adresy_kontrahenta", 3));
             }
         }
 
@@ -181,12 +181,12 @@ namespace Kontrahenci.Tests
                 // Anuluj, then No: the window stays open; Esc, then Yes: it closes.
                 Formy.OdpowiedzOknu<FmDodajEdytujKontr>(e =>
                 {
-                    Ustaw(e, "edTelefony", "11 111 11 11");
-                    Odp(DialogResult.No);
+                    Formy.Ustaw(e, "edTelefony", "11 111 11 11");
+                    Formy.Odpowiedzi(DialogResult.No);
                     P<Button>(e, "btAnuluj").PerformClick();
                     Formy.OdpowiedzOknu<FmDodajEdytujKontr>(d =>
                     {
-                        Odp(DialogResult.Yes);
+                        Formy.Odpowiedzi(DialogResult.Yes);
                         Formy.Wywolaj(d, "ProcessDialogKey", Keys.Escape);
                     });
                 });
@@ -196,7 +196,7 @@ namespace Kontrahenci.Tests
             Assert.Empty(Teksty.Odpowiedzi);
             Assert.Equal(przed, Kontr(2).ItemArray);
             // Without changes the window closes at once.
-            using (var f = Edytor(1))
+            using (var f = Formy.Edytor(1))
             {
                 Formy.Klik(f, "btAnuluj");
                 Assert.False(f.Visible);
@@ -207,30 +207,30 @@ namespace Kontrahenci.Tests
         [Fact]
         public void AnulowanieNieZapisujeINieZatrzymujeNaBlednychPolach()
         {
-            using (var f = Edytor(3))
+            using (var f = Formy.Edytor(3))
             {
-                Ustaw(f, "tbExternalServiceBasic", "http://zmiana");
-                Ustaw(f, "edMotonet", "0101");
-                Ustaw(f, "nipTextBox", "1234567890");
-                Ustaw(f, "edNIP", "1234567890");
+                Formy.Ustaw(f, "tbExternalServiceBasic", "http://zmiana");
+                Formy.Ustaw(f, "edMotonet", "0101");
+                Formy.Ustaw(f, "nipTextBox", "1234567890");
+                Formy.Ustaw(f, "edNIP", "1234567890");
                 Zaznacz(f, "chBOdbiorca");
                 Zaznacz(f, "cbJST");
-                Odp(DialogResult.Yes);
+                Formy.Odpowiedzi(DialogResult.Yes);
                 Formy.Klik(f, "btAnuluj");
                 Assert.Equal(new[] { "[472]" }, Teksty.Pokazane);
                 Assert.False(f.Visible);
             }
-            Assert.Equal("http://localhost:8082/api", Wiersze("uslugi_zewnetrzne", 3).First()["basic"]);
+            Assert.Equal("http://localhost:8082/api", Formy.Wiersze("uslugi_zewnetrzne", 3).First()["basic"]);
             // A short name already taken stores nothing of the edit, not even the address.
-            using (var f = Edytor(3))
+            using (var f = Formy.Edytor(3))
             {
-                Ustaw(f, "edUlica", "ul. Inna 2");
-                Ustaw(f, "edSkrot", "AUTOMAX");
-                Odp(DialogResult.OK, DialogResult.Yes);
+                Formy.Ustaw(f, "edUlica", "ul. Inna 2");
+                Formy.Ustaw(f, "edSkrot", "AUTOMAX");
+                Formy.Odpowiedzi(DialogResult.OK, DialogResult.Yes);
                 Formy.Klik(f, "btZapisz");
                 Formy.Klik(f, "btAnuluj");
             }
-            using (var f = Edytor(3))
+            using (var f = Formy.Edytor(3))
                 Assert.Equal("ul. Głogowska 210", Tekst(f, "edUlica"));
         }
 
@@ -238,7 +238,7 @@ namespace Kontrahenci.Tests
         public void BezUprawnienPolaSaZablokowane()
         {
             Formy.NowaBaza(2);
-            using (var f = Edytor(1))
+            using (var f = Formy.Edytor(1))
             {
                 foreach (var n in new[] { "edSkrot", "edUlica", "edTelefony", "edUwagi", "edFiks", "edFNazwa", "edFUlica", "edFUwagi", "edSkonto", "edDNazwa", "edPriorytet", "edMotonet" })
                     Assert.True(P<TextBox>(f, n).ReadOnly, n);
@@ -252,14 +252,14 @@ namespace Kontrahenci.Tests
             }
             // Without KEY the NIP is unlocked only for a partner with no documents.
             Prawa(3, "KEA");
-            using (var f = Edytor(1))
+            using (var f = Formy.Edytor(1))
             {
-                Odp(DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.OK);
                 Formy.Klik(f, "btEditNIP");
                 Assert.Equal("[BrakUprawnien]", Teksty.Pokazane.Single());
                 Assert.False(P<TextBox>(f, "nipTextBox").Enabled);
             }
-            using (var f = Edytor(50))
+            using (var f = Formy.Edytor(50))
             {
                 Formy.Klik(f, "btEditNIP");
                 Assert.True(P<TextBox>(f, "nipTextBox").Enabled);
@@ -271,23 +271,23 @@ namespace Kontrahenci.Tests
         {
             // Without KZD the limits and the payment term stay locked, also under "by settings".
             Prawa(3, "KEA,KEK,KEN,KEO");
-            using (var f = Edytor(1))
+            using (var f = Formy.Edytor(1))
                 foreach (var n in new[] { "cbBlokadaNIP", "cbWZWierzytelnosc", "edBlokadaDni", "edBlokadaKwota", "edBlokadaWZDni", "edPlatnoscDni" })
                     Assert.False(P<Control>(f, n).Enabled, n);
             // Without KEK a change of company status leaves the payments locked.
             Prawa(3, "KEA,KZD");
-            using (var f = Edytor(2))
+            using (var f = Formy.Edytor(2))
             {
                 P<ComboBox>(f, "cbStatusSpolki").SelectedValue = 1;
                 Assert.False(P<ComboBox>(f, "cbSposobPlatnosci").Enabled || P<NumericUpDown>(f, "edPlatnoscDni").Enabled);
             }
             // Without KEA a branch may not be made a head office.
             Prawa(3, "KEB");
-            using (var f = Edytor(4))
+            using (var f = Formy.Edytor(4))
                 Assert.False(P<CheckBox>(f, "chCentrala").Enabled);
             // With all rights a status change keeps only the boxes of the chosen payment term.
             Formy.NowaBaza(1);
-            using (var f = Edytor(1))
+            using (var f = Formy.Edytor(1))
             {
                 P<ComboBox>(f, "cbStatusSpolki").SelectedValue = 1;
                 Assert.True(P<NumericUpDown>(f, "edPlatnoscDni").Enabled);
@@ -298,31 +298,31 @@ namespace Kontrahenci.Tests
         [Fact]
         public void ZakladkaOgolna()
         {
-            using (var f = Edytor(0))
+            using (var f = Formy.Edytor(0))
             {
                 // REGON/BIR lookup by NIP: found (the user accepts the data), then not found.
-                Ustaw(f, "nipTextBox", "701-000-12-46");
-                Odp(DialogResult.Yes);
+                Formy.Ustaw(f, "nipTextBox", "701-000-12-46");
+                Formy.Odpowiedzi(DialogResult.Yes);
                 Formy.Klik(f, "btPobierz");
                 Czekaj(() => P<Button>(f, "btPobierz").Enabled && Tekst(f, "edRegon") != "");
                 Assert.Equal(new[] { "Warszawa", "02-232", "ul. Przemysłowa 12", "140000123", "mazowieckie", "Warszawa" },
                     new[] { "edMiejscowosc", "edKod", "edUlica", "edRegon", "cbWoj", "edFMiejscowosc" }.Select(n => Tekst(f, n)));
-                Ustaw(f, "nipTextBox", "1234567890");
-                Odp(DialogResult.OK);
+                Formy.Ustaw(f, "nipTextBox", "1234567890");
+                Formy.Odpowiedzi(DialogResult.OK);
                 Formy.Klik(f, "btPobierz");
                 Czekaj(() => Teksty.Pokazane.Count == 2 && P<Button>(f, "btPobierz").Enabled);
                 Assert.StartsWith("Nie znaleziono", Teksty.Pokazane[1]);
                 // A company status that needs PESEL numbers reminds of them.
-                Odp(DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.OK);
                 P<ComboBox>(f, "cbStatusSpolki").SelectedValue = 2;
                 Assert.Equal("[1594]", Teksty.Pokazane.Last());
                 // "No longer exists": a new partner has no open matters, so it becomes inactive.
-                Odp(DialogResult.Yes);
+                Formy.Odpowiedzi(DialogResult.Yes);
                 Formy.OdpowiedzOknu<FmZalegleSprawy>(z => z.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
                 Zaznacz(f, "chbNieIstnieje");
                 Assert.False(Zaznaczone(f, "cbAktywny") || P<CheckBox>(f, "cbAktywny").Enabled);
             }
-            using (var f = Edytor(2))
+            using (var f = Formy.Edytor(2))
             {
                 var zakladki = P<TabControl>(f, "tcKontrahent").TabPages;
                 Zaznacz(f, "chBOdbiorca", false);
@@ -330,13 +330,13 @@ namespace Kontrahenci.Tests
                 Zaznacz(f, "chWarsztat");
                 Assert.True(Zaznaczone(f, "chBOdbiorca") && zakladki.Contains(P<TabPage>(f, "pageOdbiorca")));
                 // MOTOSERWIS has open matters: the mark is refused.
-                Odp(DialogResult.Yes, DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.Yes, DialogResult.OK);
                 Formy.OdpowiedzOknu<FmZalegleSprawy>(z => z.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
                 Zaznacz(f, "chbNieIstnieje");
                 Assert.False(Zaznaczone(f, "chbNieIstnieje"));
                 Assert.Equal("[2021]", Teksty.Pokazane.Last());
-                Ustaw(f, "tbPosLat", "50.5");
-                Ustaw(f, "tbPosLng", "19,25");
+                Formy.Ustaw(f, "tbPosLat", "50.5");
+                Formy.Ustaw(f, "tbPosLng", "19,25");
                 P<ucColorPicker>(f, "ucContractorColor").SelectColor(4);
                 Assert.Equal("https://nominatim.openstreetmap.org/ui/search.html?q=Polska+30-418+Kraków+Zakopiańska 105", OtwartyAdres(f));
                 Formy.Klik(f, "btZapisz");
@@ -348,11 +348,11 @@ namespace Kontrahenci.Tests
         public void CentralaWybranaZListyIZapisana()
         {
             // Saved once, MOTOSERWIS keeps its addresses in the extended record; DELTA has none.
-            using (var f = Edytor(2))
+            using (var f = Formy.Edytor(2))
                 Formy.Klik(f, "btZapisz");
-            using (var f = Edytor(2))
+            using (var f = Formy.Edytor(2))
             {
-                Odp(DialogResult.OK, DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.OK, DialogResult.OK);
                 Wybierz(f, "MOTOSERWIS", 2);
                 Wybierz(f, "AUTOMAX-KRK", 4);
                 Assert.Equal(new[] { "Wybrano obecnie edytyowanego kontrahenta", "Kontrahent fili podrzędnej nie może być wybrany jako filia nadrzędna" }, Teksty.Pokazane);
@@ -364,14 +364,14 @@ namespace Kontrahenci.Tests
             }
             Assert.Equal(new object[] { 3, "N", "MOTOSERWIS" }, new[] { "centrala_id", "centrala", "skrot" }.Select(k => Kontr(2)[k]));
             // A head office with branches may not become a branch.
-            using (var f = Edytor(1))
+            using (var f = Formy.Edytor(1))
             {
-                Odp(DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.OK);
                 Formy.Klik(f, "btWybierzCentrale");
                 Assert.StartsWith("Obecny kontrahent posiada filie podrzędne", Teksty.Pokazane.Last());
             }
             // A branch moves to another head office.
-            using (var f = Edytor(4))
+            using (var f = Formy.Edytor(4))
             {
                 Wybierz(f, "SCHMIDT-DE", 7);
                 Formy.OdpowiedzOknu<FmNipTakiSam>(n => Formy.Klik(n, "btZamknij"));
@@ -385,11 +385,11 @@ namespace Kontrahenci.Tests
         public void FiksSprawdzanyIPrzenoszonyJakZapisany()
         {
             // "101" is stored as 00101, AUTOMAX's Fiks: the dialog of partners with it opens.
-            using (var f = Edytor(0))
+            using (var f = Formy.Edytor(0))
             {
-                Ustaw(f, "edSkrot", "NOWYFIKS");
-                Ustaw(f, "edNazwa", "Nowy Fiks");
-                Ustaw(f, "edFiks", "101");
+                Formy.Ustaw(f, "edSkrot", "NOWYFIKS");
+                Formy.Ustaw(f, "edNazwa", "Nowy Fiks");
+                Formy.Ustaw(f, "edFiks", "101");
                 FmNipTakiSam okno = null;
                 Formy.OdpowiedzOknu<FmNipTakiSam>(n =>
                 {
@@ -401,10 +401,10 @@ namespace Kontrahenci.Tests
             }
             Assert.Empty(Baza.Tabela("kontrahenci").Select("skrot = 'NOWYFIKS'"));
             // A head office's new Fiks goes to its branch as it is stored.
-            using (var f = Edytor(1))
+            using (var f = Formy.Edytor(1))
             {
-                Ustaw(f, "edFiks", "777");
-                Odp(DialogResult.OK);
+                Formy.Ustaw(f, "edFiks", "777");
+                Formy.Odpowiedzi(DialogResult.OK);
                 Formy.Klik(f, "btZapisz");
             }
             Assert.Equal(new object[] { "00777", "00777" }, new[] { Kontr(1)["fiks"], Kontr(4)["fiks"] });
@@ -413,12 +413,12 @@ namespace Kontrahenci.Tests
         [Fact]
         public void ZakladkaObsluga()
         {
-            Ustawienie("EnovaActive", "T");
+            Formy.Ustawienie("EnovaActive", "T");
             Kontr(12)["fiks"] = "";
             var zw = new ZWKontrahent();
             var fiks = zw.GetFreeFiks().ToString("D5");
             var motonet = zw.WyznaczNrMotonet();
-            using (var f = Edytor(12))
+            using (var f = Formy.Edytor(12))
             {
                 P<TabControl>(f, "tcKontrahent").SelectedTab = P<TabPage>(f, "pageObsluga");
                 Application.DoEvents();
@@ -426,13 +426,13 @@ namespace Kontrahenci.Tests
                 Formy.Klik(f, "btGetFiksEnova");
                 Formy.Wywolaj(f, "cmiWyznaczMotonet_Click", null, EventArgs.Empty);
                 // Automatic WZ needs a print kind other than "P" (ask).
-                Odp(DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.OK);
                 Zaznacz(f, "cbAutomatyczneWystawWz");
                 Assert.False(Zaznaczone(f, "cbAutomatyczneWystawWz"));
                 P<ComboBox>(f, "cbRodzajWz").SelectedValue = "B";
                 Zaznacz(f, "cbAutomatyczneWystawWz");
                 P<ComboBox>(f, "cbRodzajWz").SelectedValue = "P";
-                Odp(DialogResult.Yes);
+                Formy.Odpowiedzi(DialogResult.Yes);
                 Formy.Wywolaj(f, "cbRodzajWz_DropDownClosed", null, EventArgs.Empty);
                 Assert.False(Zaznaczone(f, "cbAutomatyczneWystawWz"));
                 Zaznacz(f, "cbPobieranieFaktur");
@@ -446,12 +446,12 @@ namespace Kontrahenci.Tests
             Assert.Equal(new object[] { fiks, motonet, "N", "P", "T", new DateTime(2026, 11, 15), "A", "G" },
                 new[] { "fiks", "nr_motonet", "automatycznie_wystaw_wz", "rodzaj_wydruku_wz", "pobieranie_faktur", "pobieranie_faktur_data", "dokument_sprzedazy", "domyslny_dokument" }.Select(k => Kontr(12)[k]));
             // A new partner keeps automatic WZ when the user declines to switch it off.
-            using (var f = Edytor(0))
+            using (var f = Formy.Edytor(0))
             {
                 P<ComboBox>(f, "cbRodzajWz").SelectedValue = "B";
                 Zaznacz(f, "cbAutomatyczneWystawWz");
                 P<ComboBox>(f, "cbRodzajWz").SelectedValue = "P";
-                Odp(DialogResult.No);
+                Formy.Odpowiedzi(DialogResult.No);
                 Formy.Wywolaj(f, "cbRodzajWz_DropDownClosed", null, EventArgs.Empty);
                 Assert.True(Zaznaczone(f, "cbAutomatyczneWystawWz"));
             }
@@ -460,14 +460,14 @@ namespace Kontrahenci.Tests
         [Fact]
         public void ZakladkaFaktura()
         {
-            using (var f = Edytor(0))
+            using (var f = Formy.Edytor(0))
             {
-                Ustaw(f, "edSkrot", "FAKTURA");
-                Ustaw(f, "edNazwa", "Faktura Test");
-                Ustaw(f, "nipTextBox", "7790003679");
-                Ustaw(f, "edMiejscowosc", "Poznań");
-                Ustaw(f, "edKod", "60-104");
-                Ustaw(f, "edUlica", "ul. Głogowska 210");
+                Formy.Ustaw(f, "edSkrot", "FAKTURA");
+                Formy.Ustaw(f, "edNazwa", "Faktura Test");
+                Formy.Ustaw(f, "nipTextBox", "7790003679");
+                Formy.Ustaw(f, "edMiejscowosc", "Poznań");
+                Formy.Ustaw(f, "edKod", "60-104");
+                Formy.Ustaw(f, "edUlica", "ul. Głogowska 210");
                 Formy.Wywolaj(f, "pageFaktura_Enter", null, EventArgs.Empty);
                 Assert.Equal(new[] { "Faktura Test", "Poznań", "60-104", "ul. Głogowska 210", "7790003679" },
                     new[] { "edFNazwa", "edFMiejscowosc", "edFKod", "edFUlica", "edNIP" }.Select(n => Tekst(f, n)));
@@ -482,14 +482,14 @@ namespace Kontrahenci.Tests
             }
             var r = Kontr("FAKTURA");
             Assert.Equal(new object[] { "D", 1m, 15m, 1, "ul. Głogowska 210" }, new[] { "rodzaj_terminu_platnosci", "miesiac_platnosci", "dzien_platnosci", "nr_sposobu_platnosci", "f_ulica_nr" }.Select(k => r[k]));
-            var procedury = Wiersze("procedury_vat_kontrahenta", (int)r["kontr_id"]).Single();
+            var procedury = Formy.Wiersze("procedury_vat_kontrahenta", (int)r["kontr_id"]).Single();
             Assert.Equal(new object[] { "T", "T" }, new[] { procedury["ee"], procedury["tp"] });
         }
 
         [Fact]
         public void ZakladkaBlokada()
         {
-            using (var f = Edytor(1))
+            using (var f = Formy.Edytor(1))
             {
                 var stan = P<Label>(f, "lbBlokadaKlienta");
                 Assert.Equal(new object[] { "[120]", Color.Red, "9 285,90" }, new object[] { stan.Text, stan.ForeColor, Tekst(f, "lbNiesplacona").Trim() });
@@ -522,7 +522,7 @@ namespace Kontrahenci.Tests
         [Fact]
         public void HistoriaZmian()
         {
-            using (var f = Edytor(1))
+            using (var f = Formy.Edytor(1))
             {
                 P<TabControl>(f, "tcKontrahent").SelectedTab = P<TabPage>(f, "pageHistoria");
                 Application.DoEvents();
@@ -533,10 +533,10 @@ namespace Kontrahenci.Tests
                 Assert.False(usun.Enabled);
                 historia.SetItemSelected(historia.Items[0], true, true, true);
                 Assert.True(usun.Enabled);
-                Odp(DialogResult.Yes);
+                Formy.Odpowiedzi(DialogResult.Yes);
                 Formy.Klik(f, "btUsun");
                 Assert.Equal(new[] { "max_kwota_niesplacona", "" }, historia.Items.Select(i => i.SubItems[5].Text));
-                Assert.Equal(2, Wiersze("historia_kontrahenta", 1).Count());
+                Assert.Equal(2, Formy.Wiersze("historia_kontrahenta", 1).Count());
                 string[] pola = null;
                 Formy.OdpowiedzOknu<FmHistoria>(h =>
                 {
@@ -547,7 +547,7 @@ namespace Kontrahenci.Tests
                 Assert.Contains("skrot=AUTOMAX", pola);
                 Assert.Contains("fiks=00101", pola);
             }
-            using (var f = Edytor(0))
+            using (var f = Formy.Edytor(0))
                 Assert.False(P<Button>(f, "btHistoria").Enabled);
         }
 
@@ -556,26 +556,18 @@ namespace Kontrahenci.Tests
         {
             foreach (var id in new[] { 1, 2, 7 })
             {
-                int przed = Wiersze("historia_kontrahenta", id).Count();
-                using (var f = Edytor(id))
+                int przed = Formy.Wiersze("historia_kontrahenta", id).Count();
+                using (var f = Formy.Edytor(id))
                 {
                     Formy.Klik(f, "btZapisz");
                     Assert.Equal(DialogResult.OK, f.DialogResult);
                 }
-                Assert.Equal(przed, Wiersze("historia_kontrahenta", id).Count());
+                Assert.Equal(przed, Formy.Wiersze("historia_kontrahenta", id).Count());
             }
             Assert.Empty(Teksty.Pokazane);
         }
 
         /// <summary>The editor as the list opens it (0 = new partner), shown.</summary>
-        private static FmDodajEdytujKontr Edytor(int id, bool kopia = false)
-        {
-            var f = new FmDodajEdytujKontr(id, false, 0, kopia);
-            f.Show();
-            Application.DoEvents();
-            return f;
-        }
-
         private static T P<T>(object f, string nazwa)
         {
             return Formy.Pole<T>(f, nazwa);
@@ -584,11 +576,6 @@ namespace Kontrahenci.Tests
         private static string Tekst(object f, string nazwa)
         {
             return P<Control>(f, nazwa).Text;
-        }
-
-        private static void Ustaw(object f, string nazwa, string tekst)
-        {
-            P<Control>(f, nazwa).Text = tekst;
         }
 
         private static bool Zaznaczone(object f, string nazwa)
@@ -604,29 +591,14 @@ namespace Kontrahenci.Tests
             else ((RadioButton)c).Checked = wartosc;
         }
 
-        private static void Odp(params DialogResult[] odpowiedzi)
-        {
-            foreach (var o in odpowiedzi) Teksty.Odpowiedzi.Enqueue(o);
-        }
-
         private static DataRow Kontr(int id)
         {
-            return Wiersze("kontrahenci", id).Single();
+            return Formy.Wiersze("kontrahenci", id).Single();
         }
 
         private static DataRow Kontr(string skrot)
         {
             return Baza.Tabela("kontrahenci").Rows.Cast<DataRow>().Single(r => r["skrot"] as string == skrot);
-        }
-
-        private static System.Collections.Generic.IEnumerable<DataRow> Wiersze(string tabela, int kontrId)
-        {
-            return Baza.Tabela(tabela).Rows.Cast<DataRow>().Where(r => (int)r["kontr_id"] == kontrId).ToList();
-        }
-
-        private static void Ustawienie(string klucz, string wartosc)
-        {
-            Baza.Tabela("konfiguracja").Rows.Cast<DataRow>().Single(r => (int)r["uzyt_id"] == 0 && (string)r["klucz"] == klucz)["wartosc"] = wartosc;
         }
 
         /// <summary>Logs the user in with exactly these rights (besides the list's own).</summary>

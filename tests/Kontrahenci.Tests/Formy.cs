@@ -1,8 +1,10 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
+using SelroTro.Kontrahenci;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
 using SelroTro.Zwrotnica;
@@ -49,6 +51,39 @@ namespace Kontrahenci.Tests
         public static void Klik(object obiekt, string przycisk)
         {
             Wywolaj(obiekt, przycisk + "_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>The partner editor as the partner list opens it, shown.</summary>
+        public static FmDodajEdytujKontr Edytor(int kontrId, bool kopia = false)
+        {
+            var okno = new FmDodajEdytujKontr(kontrId, false, 0, kopia);
+            okno.Show();
+            Application.DoEvents();
+            return okno;
+        }
+
+        /// <summary>Types a text into a control of the window.</summary>
+        public static void Ustaw(object okno, string pole, string tekst)
+        {
+            Pole<Control>(okno, pole).Text = tekst;
+        }
+
+        /// <summary>Queues the answers to the next messages.</summary>
+        public static void Odpowiedzi(params DialogResult[] odpowiedzi)
+        {
+            foreach (var o in odpowiedzi) Teksty.Odpowiedzi.Enqueue(o);
+        }
+
+        /// <summary>Changes a global setting of the store.</summary>
+        public static void Ustawienie(string klucz, string wartosc)
+        {
+            Baza.Tabela("konfiguracja").Rows.Cast<DataRow>().Single(r => (int)r["uzyt_id"] == 0 && (string)r["klucz"] == klucz)["wartosc"] = wartosc;
+        }
+
+        /// <summary>The partner's rows of a store table.</summary>
+        public static DataRow[] Wiersze(string tabela, int kontrId)
+        {
+            return Baza.Tabela(tabela).Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["kontr_id"]) == kontrId).ToArray();
         }
 
         /// <summary>A fresh store, the administrator logged in, the Polish number format of the

@@ -24,11 +24,6 @@ namespace Kontrahenci.Tests
             Formy.NowaBaza();
         }
 
-        private static void Tekst(Form okno, string pole, string tekst)
-        {
-            Formy.Pole<Control>(okno, pole).Text = tekst;
-        }
-
         private static void Zaznacz(Form okno, string pole, bool zaznaczony)
         {
             Formy.Pole<CheckBox>(okno, pole).Checked = zaznaczony;
@@ -58,11 +53,11 @@ namespace Kontrahenci.Tests
                 var poKrotkim = DialogResult.Abort;
                 Formy.OdpowiedzOknu<FmFiltr>(f =>
                 {
-                    Tekst(f, "edFiltr", " G ");
+                    Formy.Ustaw(f, "edFiltr", " G ");
                     Teksty.Odpowiedzi.Enqueue(DialogResult.OK);
                     Formy.Klik(f, "btFiltr");
                     poKrotkim = f.DialogResult;
-                    Tekst(f, "edFiltr", "GREEN");
+                    Formy.Ustaw(f, "edFiltr", "GREEN");
                     Zaznacz(f, "chbMiejscowosc", false);
                     Zaznacz(f, "chbFiks", false);
                     Zaznacz(f, "chbNrTelefonu", false);
@@ -110,12 +105,12 @@ namespace Kontrahenci.Tests
                     Teksty.Odpowiedzi.Enqueue(DialogResult.OK);
                     Teksty.Odpowiedzi.Enqueue(DialogResult.OK);
                     Formy.Klik(f, "btZapisz");
-                    Tekst(f, "edFiks", "22222");
-                    Tekst(f, "edMotonet", "3333");
-                    Tekst(f, "edPin", "4444");
-                    Tekst(f, "edNazwa", "Centrala");
+                    Formy.Ustaw(f, "edFiks", "22222");
+                    Formy.Ustaw(f, "edMotonet", "3333");
+                    Formy.Ustaw(f, "edPin", "4444");
+                    Formy.Ustaw(f, "edNazwa", "Centrala");
                     Formy.Klik(f, "btZapisz");
-                    Tekst(f, "edNazwa", "Oddział Gdańsk");
+                    Formy.Ustaw(f, "edNazwa", "Oddział Gdańsk");
                     Formy.Klik(f, "btZapisz");
                 });
                 Formy.Klik(edytor, "btDodajNumer");
@@ -125,7 +120,7 @@ namespace Kontrahenci.Tests
                 numery.SetItemSelected(Wiersz(numery.Items, "12346"), true, true, false);
                 Formy.OdpowiedzOknu<FmDodajEdytujNumery>(f =>
                 {
-                    Tekst(f, "edPin", "5555");
+                    Formy.Ustaw(f, "edPin", "5555");
                     Formy.Klik(f, "btZapisz");
                 });
                 Formy.Klik(edytor, "btEdytujNumer");
@@ -243,7 +238,7 @@ namespace Kontrahenci.Tests
                     polnoc.Checked = false;
                     stany.Add(stan(miejski));
                     polnoc.Nodes[0].Checked = false;
-                    Tekst(f, "deliveryComment", "z szablonu");
+                    Formy.Ustaw(f, "deliveryComment", "z szablonu");
                     Formy.Klik(f, "loadSelectedTemplatesBt");
                     stany.AddRange(f.SelectedRouteWithDeliveriesTemplates.Select(t => t.Route.Name + ":" + string.Join(",", t.Deliveries.Select(d => d.Name))));
                 });

@@ -32,7 +32,7 @@ namespace Kontrahenci.Tests
             CLOgolne.MarzaNarzut = MarzaNarzut.Marza;
             if (Directory.Exists(katalog)) Directory.Delete(katalog, true);
             Directory.CreateDirectory(katalog);
-            Ustaw("SciezkaRaportow", katalog);
+            Formy.Ustawienie("SciezkaRaportow", katalog);
         }
 
         public void Dispose()
@@ -40,22 +40,12 @@ namespace Kontrahenci.Tests
             Thread.CurrentThread.CurrentCulture = kultura;
         }
 
-        private static void Ustaw(string klucz, string wartosc)
-        {
-            Baza.Tabela("konfiguracja").Rows.Cast<DataRow>().Single(r => (int)r["uzyt_id"] == 0 && (string)r["klucz"] == klucz)["wartosc"] = wartosc;
-        }
-
-        private static void Odpowiedz(params DialogResult[] odpowiedzi)
-        {
-            foreach (var o in odpowiedzi) Teksty.Odpowiedzi.Enqueue(o);
-        }
-
         /// <summary>The editor as the partner list opens it, shown on its discounts tab.</summary>
         private static FmDodajEdytujKontr Otworz(int kontrId)
         {
             var okno = new FmDodajEdytujKontr(kontrId, false, 0, false);
             okno.Show();
-            if (kontrId == 0) Odpowiedz(DialogResult.OK);
+            if (kontrId == 0) Formy.Odpowiedzi(DialogResult.OK);
             Formy.Pole<TabControl>(okno, "tcKontrahent").SelectedTab = Formy.Pole<TabPage>(okno, "pageRabaty");
             Application.DoEvents();
             return okno;
@@ -143,7 +133,7 @@ namespace Kontrahenci.Tests
                 Assert.Equal(Color.Bisque, Wiersz(okno, "Hamulce").BackColor);
 
                 // Leaving the tab with the edit unsaved warns.
-                Odpowiedz(DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.OK);
                 Formy.Pole<TabControl>(okno, "tcKontrahent").SelectedTab = Formy.Pole<TabPage>(okno, "pageOgolne");
                 Assert.Contains("[1427]", Teksty.Pokazane);
                 Formy.Pole<TabControl>(okno, "tcKontrahent").SelectedTab = Formy.Pole<TabPage>(okno, "pageRabaty");
@@ -152,11 +142,11 @@ namespace Kontrahenci.Tests
                 Formy.Pole<ComboBox>(okno, "cbProfilRabat").SelectedValue = 2;
                 Assert.Equal(new[] { "12,50", "11,00", "13,00", "14,00" }, new[] { "Filtry", "Hamulce", "Łożyska", "Oleje" }.Select(g => Rabat(okno, g)));
 
-                Odpowiedz(DialogResult.Yes);
+                Formy.Odpowiedzi(DialogResult.Yes);
                 Formy.Klik(okno, "btUsunIndRabaty");
                 Assert.Equal(new[] { "11,00", "12,00" }, new[] { "Filtry", "Hamulce" }.Select(g => Rabat(okno, g)));
 
-                Odpowiedz(DialogResult.Yes, DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.Yes, DialogResult.OK);
                 Formy.Klik(okno, "btZapiszRabaty");
                 Assert.Equal("[1426]", Teksty.Pokazane.Last());
                 Assert.Equal(Color.Empty, Wiersz(okno, "Hamulce").BackColor);
@@ -175,7 +165,7 @@ namespace Kontrahenci.Tests
         [Fact]
         public void KsztaltowanieCenDrzewoMarzaNarzutEdycjaZapisIProfil()
         {
-            Ustaw("KsztaltowanieCenyRabat", "T");
+            Formy.Ustawienie("KsztaltowanieCenyRabat", "T");
             using (var okno = Otworz(1))
             {
                 Assert.Equal(new[] { "10,00", "12,5", "10,00" }, new[] { "Filtry", "Filtry>Filtry oleju", "Filtry>Filtry powietrza" }.Select(g => Rabat(okno, g)));
@@ -191,7 +181,7 @@ namespace Kontrahenci.Tests
                 Assert.Equal("0", CLConfig.OdczytajWartosc("MarzaNarzut"));
 
                 Zaznacz(okno, "Filtry>Filtry powietrza");
-                Odpowiedz(DialogResult.Yes);
+                Formy.Odpowiedzi(DialogResult.Yes);
                 Formy.OdpowiedzOknu<FmEdytujRabat>(f =>
                 {
                     Formy.Pole<CheckBox>(f, "cbRabat").Checked = true;
@@ -203,7 +193,7 @@ namespace Kontrahenci.Tests
                 Assert.Equal("14", Rabat(okno, "Filtry>Filtry powietrza"));
                 Assert.True(Lista(okno).HasAnyItemBeenEdited);
 
-                Odpowiedz(DialogResult.Yes, DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.Yes, DialogResult.OK);
                 Formy.Klik(okno, "btZapiszRabaty");
                 Assert.Equal(14m, Pozycja(1, 1, 2)["rabat"]);
                 okno.Close();
@@ -219,7 +209,7 @@ namespace Kontrahenci.Tests
                 Assert.Equal(new[] { "15,00", "14" }, new[] { "Filtry", "Filtry>Filtry powietrza" }.Select(g => Rabat(okno, g)));
                 Assert.Equal(new[] { Color.Bisque, Color.Empty }, new[] { "Filtry", "Filtry>Filtry powietrza" }.Select(g => Wiersz(okno, g).BackColor));
 
-                Odpowiedz(DialogResult.Yes);
+                Formy.Odpowiedzi(DialogResult.Yes);
                 Formy.Klik(okno, "btUsunIndRabaty");
                 Assert.Equal(new[] { "17,00", "15,00" }, new[] { "Filtry>Filtry oleju", "Filtry>Filtry powietrza" }.Select(g => Rabat(okno, g)));
                 Assert.Null(Pozycja(1, 1, 2));
@@ -245,7 +235,7 @@ namespace Kontrahenci.Tests
                 okno.Close();
             }
 
-            Ustaw("KsztaltowanieCenyRabat", "T");
+            Formy.Ustawienie("KsztaltowanieCenyRabat", "T");
             using (var okno = Otworz(1))
             {
                 var plik = Path.Combine(katalog, "drzewo.csv");
@@ -257,7 +247,7 @@ namespace Kontrahenci.Tests
                 var import = Path.Combine(katalog, "Drzewo2.csv");
                 File.WriteAllLines(import, linie.Select(l => l.Replace("Filtry>Filtry powietrza;10,00;N;", "Filtry>Filtry powietrza;9,5;T;6"))
                     .Concat(new[] { "Nieznana>Grupa;3;N;" }), Encoding.UTF8);
-                Odpowiedz(DialogResult.Yes, DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.Yes, DialogResult.OK);
                 OdpowiedzPlikowi(import);
                 Formy.Klik(okno, "btImportRabat");
                 Assert.Equal("[1417]:\n" + Path.Combine(katalog, "drzewo2_bledy.csv"), Teksty.Pokazane.Last());
@@ -272,7 +262,7 @@ namespace Kontrahenci.Tests
         [Fact]
         public void NowyKontrahentWKsztaltowaniuCenProsiOZapis()
         {
-            Ustaw("KsztaltowanieCenyRabat", "T");
+            Formy.Ustawienie("KsztaltowanieCenyRabat", "T");
             using (var okno = Otworz(0))
             {
                 Assert.Equal("[1680]", Teksty.Pokazane.Last());
@@ -281,7 +271,7 @@ namespace Kontrahenci.Tests
                 Klawisz(okno, Keys.Control | Keys.M);
                 Assert.Equal(0, Lista(okno).Items.Count);
 
-                Odpowiedz(DialogResult.Yes, DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.OK);
+                Formy.Odpowiedzi(DialogResult.Yes, DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.OK);
                 Formy.Klik(okno, "btUsunIndRabaty");
                 Formy.Klik(okno, "btImportRabat");
                 Formy.Klik(okno, "btZapiszRabaty");
