@@ -202,7 +202,8 @@ namespace SelroTro.Kontrahenci
 
             if (tcData.SelectedTab == pageKalendarz)
             {
-                foreach (ContainerListViewItem clvi in cLVKalendarz.SelectedItems[0].Items)
+                // The sum runs over the periods the prefix grid shows: a selected day's month.
+                foreach (ContainerListViewItem clvi in ((ContainerListViewItem)cLVPrefiksy.Tag).Items)
                 {
                     var netto = clvi.SubItems[1].Text.Replace(" ", "").ToDecimal();
                     var vat = clvi.SubItems[2].Text.Replace(" ", "").ToDecimal();

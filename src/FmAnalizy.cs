@@ -354,6 +354,8 @@ namespace SelroTro.Kontrahenci
 			// Kontrahent must already be assigned by the calling constructor, because Kontr_id is
 			// read here and below before the partner is reloaded.
 			InitializeComponent();
+			// The check box lies over the tool strip: its window is put on top again once created (Mono stacks it under).
+			Load += (s, e) => { chbUwzglednijMarzeZaUslugi.SendToBack(); chbUwzglednijMarzeZaUslugi.BringToFront(); };
 			Teksty = new CLKomunikaty();
 			param = new ObrotySumaKontrahentParams();
 			param.SetKontr(Kontrahent.Kontr_id);

@@ -94,6 +94,7 @@ namespace SelroTro.Kontrahenci
                 dostTrasa.komentarz = edDostawaKoment.Text.Replace(Environment.NewLine, "<br>");
                 dostTrasa.symbol_dostawy = tabDost.DefaultView[0]["symbol"].ToString();
                 dostTrasa.symbol_trasy = tabTrasy.DefaultView[0]["symbol"].ToString();
+                dostTrasa.dzien = int.Parse(tabTrasy.DefaultView[0]["dzien"].ToString());
                 dostTrasa.nazwa = tabDost.DefaultView[0]["nazwa"].ToString();
                 dostTrasa.godzina = tabDost.DefaultView[0]["godzina"].ToString();
                 lista_dostaw_nowy.Add(dostTrasa);

@@ -631,7 +631,7 @@ namespace SelroTro.Kontrahenci
                 DataRow d = Dostawy.ZwrocTabeleDostaw().Select("dost_id=" + dost_id)[0];
                 DataRow t = Trasy.ZwrocTabeleTras().Select("tr_id=" + tr_id)[0];
                 if (lista_dostaw_nowy.Any(x => x.dost_id == dost_id)) Teksty.Blad(519);
-                else lista_dostaw_nowy.Add(new DostawaTrasa { dost_id = dost_id, tr_id = tr_id, komentarz = komentarz.Replace("\r\n", "<br>"), symbol_dostawy = d["symbol"].ToString(), symbol_trasy = t["symbol"].ToString(), nazwa = d["nazwa"].ToString(), godzina = d["godzina"].ToString() });
+                else lista_dostaw_nowy.Add(new DostawaTrasa { dost_id = dost_id, tr_id = tr_id, dzien = int.Parse(t["dzien"].ToString()), komentarz = komentarz.Replace("\r\n", "<br>"), symbol_dostawy = d["symbol"].ToString(), symbol_trasy = t["symbol"].ToString(), nazwa = d["nazwa"].ToString(), godzina = d["godzina"].ToString() });
             }
             else if (!zwak.ZapiszDostaweKontrahenta(KontrEdytowany.Kontr_id, tr_id, dost_id, komentarz.Replace("\r\n", "<br>")))
                 Teksty.Blad(519);
@@ -808,7 +808,7 @@ namespace SelroTro.Kontrahenci
                 // The "ul" prefixes are removed, and so is everything from the first slash onward,
                 // unless the slash is the first character. For example, "ul. Polna 7/2" becomes
                 // "Polna 7".
-                tempUlica = Regex.Replace(tempUlica, "ul. ", "", RegexOptions.IgnoreCase);
+                tempUlica = Regex.Replace(tempUlica, @"ul\. ", "", RegexOptions.IgnoreCase);
                 tempUlica = Regex.Replace(tempUlica, "ul ", "", RegexOptions.IgnoreCase);
                 int slashIndex = tempUlica.IndexOf("/");
                 if (slashIndex > 0)

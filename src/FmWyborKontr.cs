@@ -114,6 +114,8 @@ namespace SelroTro.Kontrahenci
         private void Konstruktor(int kolumna_sort)
         {
             InitializeComponent();
+            // btWybierz_Click decides the result (Mono would close the modal window on the button's own result at once).
+            btWybierz.DialogResult = DialogResult.None;
             KonstruktorModulu();
             anDodaj = ActionList.Dodaj("anDodaj", null, cmiDodaj, btDodaj, ProfiResource.Dodaj + " (CTRL-N)", ProfiResource.Dodaj + " (CTRL-N)", "KDO");
             anEdytuj = ActionList.Dodaj("anEdytuj", null, cmiEdytuj, btEdytuj, ProfiResource.EdytujPrzegladaj + " (CTRL-Enter)", ProfiResource.EdytujPrzegladaj + " (CTRL-Enter)", "KPO");
@@ -595,10 +597,8 @@ namespace SelroTro.Kontrahenci
                 ZWKontrahent zwKontrahent = new ZWKontrahent();
                 bool czyZablokowany = zwKontrahent.CzyBlokadaKontrahenta(kontrahent.Kontr_id);
 
-                // The designer gives btWybierz DialogResult.OK, and WinForms applies it before
-                // this handler runs. Setting Cancel here overrides it, so a blocked partner is not
-                // returned. The block check applies only when czyBlokowacZmianeKontrahenta is set
-                // and the user lacks SZK.
+                // A blocked partner is not returned: the result is Cancel. The block check applies
+                // only when czyBlokowacZmianeKontrahenta is set and the user lacks SZK.
                 if ((czyBlokowacZmianeKontrahenta && !CLUzytkownik.Uzytkownik.SprawdzDostep("SZK")) && czyZablokowany)
                 {
                     Teksty.Uwaga(Teksty.ZwrocTekst(1129) + " " + kontrahent.Skrot);
@@ -1063,7 +1063,7 @@ namespace SelroTro.Kontrahenci
         {
             wybrany_kontrahent = null;
             CzyUzytkownikKliknalDetal = true;
-            // As with btWybierz, the designer's DialogResult.OK is replaced. Ignore, together with
+            // The designer's DialogResult.OK is replaced. Ignore, together with
             // CzyUzytkownikKliknalDetal and a null partner, tells the caller that Detal was
             // chosen.
             DialogResult = DialogResult.Ignore;

@@ -309,6 +309,10 @@ namespace Kontrahenci.Tests
                 html = File.ReadAllText(plik);
                 Assert.DoesNotContain("PLN</th><th>Marzec - mar&#380;a PLN", html);
                 Assert.Contains("<td>0</td><td>0</td><td>519,28</td><td>24,57", html);
+                // A selected day sums the month the grid shows.
+                Wezel(f, "2025", "Listopad", "14").Selected = true;
+                Formy.Klik(f, "btEksport");
+                Assert.Matches("<tr><td>Suma</td>(<td>[^<]*</td>)*<td>876,96</td><td>32,18</td>", File.ReadAllText(plik));
             }
             finally
             {

@@ -180,14 +180,17 @@ namespace Kontrahenci.Tests
                 Zakladka(okno, "pageDostawy");
                 Formy.OdpowiedzOknu<FmWczytajSzablonyDostaw>(d =>
                 {
-                    Formy.Pole<TreeView>(d, "routesWithDeliveriesTemplatesTrv").Nodes[0].Nodes[0].Checked = true;
+                    Formy.Pole<TreeView>(d, "routesWithDeliveriesTemplatesTrv").Nodes[0].Nodes[1].Checked = true;
                     Formy.Klik(d, "loadSelectedTemplatesBt");
                 });
                 Formy.Klik(okno, "btWczytajDostaweZSzablonu");
-                Assert.Equal(new[] { "Dostawa poranna", "Dostawa popołudniowa" }, Kolumna(okno, "tvDostawy", 0));
+                Dostawa(okno, 3, 1);
+                Dostawa(okno, 2, 5);
+                Assert.Equal(new[] { "Dostawa poranna", "Dostawa wieczorna", "Dostawa popołudniowa" }, Kolumna(okno, "tvDostawy", 0));
                 Zapisz(okno);
-                Assert.Equal(new[] { "1/1/", "2/1/" }, Dostawy(Nowy()));
-                Assert.Equal("R1CE_P1CE", Kontrahent(Nowy(), "trasa_kod"));
+                Assert.Equal(new[] { "1/2/", "2/5/", "3/1/" }, Dostawy(Nowy()));
+                // Routes of days 2, 1 and 4: the code orders them by the route's day before the hour.
+                Assert.Equal("W1CE_R1PN_P1ZA", Kontrahent(Nowy(), "trasa_kod"));
             }
         }
 

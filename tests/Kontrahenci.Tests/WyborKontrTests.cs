@@ -154,7 +154,7 @@ namespace Kontrahenci.Tests
                 {
                     modul = f;
                     Wpisz(skrot);
-                    Formy.Klik(f, przycisk);
+                    Formy.Pole<Button>(f, przycisk).PerformClick();
                 });
                 return okno.ShowDialog();
             };

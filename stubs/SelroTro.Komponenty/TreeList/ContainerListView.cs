@@ -90,7 +90,6 @@ namespace SelroTro.Komponenty.TreeList
         public Color GridLineColor { get; set; } = SystemColors.Control;
         public Color BackColorAlternating { get; set; }
         public Color ItemSelectedColor { get { return itemSelectedColor; } set { itemSelectedColor = value; lv.Invalidate(); } }
-        public bool AllowColumnReorder { get { return lv.AllowColumnReorder; } set { lv.AllowColumnReorder = value; } }
         public ColumnHeaderStyle HeaderStyle { get { return lv.HeaderStyle; } set { lv.HeaderStyle = value; } }
         public ContextMenuStrip ItemContextMenu { get { return lv.ContextMenuStrip; } set { lv.ContextMenuStrip = value; } }
         public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; lv.AllowDrop = value; } }
@@ -109,6 +108,8 @@ namespace SelroTro.Komponenty.TreeList
         // Set by the designer; they change nothing in this stand-in.
         public bool HideSelection { get; set; }
         public bool AllowColumnResize { get; set; } = true;
+        // Not handed to the ListView: Mono's header fails a click whose sorting rebuilds the columns it is reordering.
+        public bool AllowColumnReorder { get; set; }
         public bool ColumnTracking { get; set; }
         public bool ShowRootTreeLines { get; set; }
         public bool ShowTreeLines { get; set; }
