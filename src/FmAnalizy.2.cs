@@ -435,9 +435,8 @@ namespace SelroTro.Kontrahenci
             {
                 // Rows coloured brown are left out of the chart.
                 if (h.ForeColor == Color.Brown) { continue; }
-                lStrOkresy.Add(h.Text);
-                // A row whose text fails to parse still adds its label but no value, which would
-                // leave labels and bars out of step.
+                // A row whose value fails to parse adds neither label nor bar, so labels and bars
+                // stay in step.
                 try
                 {
                     zTimes.Add(0);
@@ -445,6 +444,7 @@ namespace SelroTro.Kontrahenci
                     iloscD.Add(0);
                     // The bar shows column 1 of the calendar row.
                     lDblWart.Add(double.Parse(h.SubItems[1].Text.Replace(" ", "")));
+                    lStrOkresy.Add(h.Text);
 
                     lDblNarz.Add(double.Parse(h.SubItems[3].Text.Replace(" ", "")));
                 }
@@ -470,6 +470,7 @@ namespace SelroTro.Kontrahenci
             // This gradient replaces the pane fill set just above.
             LinearGradientBrush linGrBrush = new LinearGradientBrush(gPane.Rect, Color.White, Color.Beige, 45f);
             gPane.Fill = new ZedGraph.Fill(linGrBrush);
+            linGrBrush.Dispose();
 
             zGrObroty.GraphPane = gPane;
             zGrObroty.AxisChange();
@@ -542,6 +543,7 @@ namespace SelroTro.Kontrahenci
 
             LinearGradientBrush linGrBrush = new LinearGradientBrush(gPane.Rect, Color.White, Color.Beige, 45f);
             gPane.Fill = new ZedGraph.Fill(linGrBrush);
+            linGrBrush.Dispose();
 
             zGrObroty.GraphPane = gPane;
             zGrObroty.AxisChange();
@@ -568,7 +570,6 @@ namespace SelroTro.Kontrahenci
             foreach (ContainerListViewItem h in lviColl)
             {
                 if (h.ForeColor == Color.Brown) { continue; }
-                lStrOkresy.Add(h.Text);
                 try
                 {
                     zTimes.Add(0);
@@ -577,6 +578,7 @@ namespace SelroTro.Kontrahenci
                     // In the period list the value is in column 3, two places further right than
                     // in the calendar.
                     lDblWart.Add(double.Parse(h.SubItems[3].Text.Replace(" ", "")));
+                    lStrOkresy.Add(h.Text);
 
                     lDblNarz.Add(double.Parse(h.SubItems[5].Text.Replace(" ", "")));
                 }
@@ -601,6 +603,7 @@ namespace SelroTro.Kontrahenci
 
             LinearGradientBrush linGrBrush = new LinearGradientBrush(gPane.Rect, Color.White, Color.Beige, 45f);
             gPane.Fill = new ZedGraph.Fill(linGrBrush);
+            linGrBrush.Dispose();
 
             zGrObroty.GraphPane = gPane;
             zGrObroty.AxisChange();

@@ -107,7 +107,8 @@ namespace SelroTro.Kontrahenci
 
         private void rBWykresPrefKon_CheckedChanged(object sender, EventArgs e)
         {
-            zedGr(cLVPrefiksy.SelectedItems[0]);
+            if (rBWykresPrefKon.Checked)
+                zedGr(cLVPrefiksy.SelectedItems[0]);
         }
 
         private void cLVPrefiksy_KeyDown(object sender, KeyEventArgs e)

@@ -544,7 +544,10 @@ namespace SelroTro.Kontrahenci
 				int num3;
 				if (int.TryParse(c.ToString(), out num3))
 				{
-					array2[num] = num3;
+					if (num < array2.Length)
+					{
+						array2[num] = num3;
+					}
 					num++;
 				}
 			}
@@ -647,6 +650,10 @@ namespace SelroTro.Kontrahenci
 
 		private void cLVKalendarz_SelectedItemsChanged(object sender, EventArgs e)
 		{
+			if (cLVKalendarz.SelectedItems.Count == 0)
+			{
+				return;
+			}
 			ContainerListViewItem containerListViewItem = cLVKalendarz.SelectedItems[0];
 			ContainerListViewItem parentItem = containerListViewItem.ParentItem;
 			ContainerListViewItem parentItem2 = parentItem?.ParentItem;
@@ -676,10 +683,6 @@ namespace SelroTro.Kontrahenci
 				WybranaDataPocz = new DateTime(int.Parse(parentItem2.Text), parentItem2.Items.IndexOf(parentItem) + 1, 1);
 				WybranaDataKon = WybranaDataPocz.GetLastDayOfMonth();
                 break;
-			}
-			if (cLVKalendarz.SelectedItems.Count == 0)
-			{
-				return;
 			}
 			if (cLVKalendarz.SelectedItems[0].Level == 4)
 			{

@@ -309,7 +309,7 @@ namespace SelroTro.Kontrahenci
                         daneExportWiersz[0] = itemClv.Text;
 
                         itemClv.SubItems[1].Text = srow["termin"].ToString();
-                        daneExportWiersz[1] = kontrahent.Termin_platnosci;
+                        daneExportWiersz[1] = srow["termin"].ToString();
                         
                         DateTime dataPlatnosci = DateTime.Parse(srow["data_platnosci"].ToString());
                         itemClv.SubItems[2].Text = dataPlatnosci.ToShortDateString();
@@ -341,7 +341,7 @@ namespace SelroTro.Kontrahenci
                         
                         //Kolumna uwagi
                         itemClv.SubItems[10].Text = srow["Uwagi"].ToString().Replace("\n", " ");
-                        daneExportWiersz[9] = srow["Uwagi"].ToString().Replace("\r\n", " ").Replace("\n\n", " ");
+                        daneExportWiersz[9] = srow["Uwagi"].ToString().Replace("\r\n", " ").Replace("\n", " ");
 												
 						// Totals add every row, signed, so negative documents reduce them. For
 						// example, 500 and -200 give 300.
@@ -412,13 +412,13 @@ namespace SelroTro.Kontrahenci
                         decimal wartoscVat = decimal.Parse(srow["vat"].ToString());
 
                         itemClv.SubItems[1].Text = wartoscNetto.ToString("### ### ##0.00");
-                        daneExportWiersz[1] = wartoscNetto.ToString("### ### ##0.00");
+                        daneExportWiersz[1] = wartoscNetto.ToString("### ### ##0.00").Replace(" ", "");
                         itemClv.SubItems[2].Text = wartoscVat.ToString("### ### ##0.00");
-                        daneExportWiersz[2] = wartoscVat.ToString("### ### ##0.00");
+                        daneExportWiersz[2] = wartoscVat.ToString("### ### ##0.00").Replace(" ", "");
                         // Gross is not read from the row. It is computed as net plus VAT, so 100 +
                         // 23 gives 123.
                         itemClv.SubItems[3].Text = (wartoscNetto + wartoscVat).ToString("### ### ##0.00");
-                        daneExportWiersz[3] = (wartoscNetto + wartoscVat).ToString("### ### ##0.00");
+                        daneExportWiersz[3] = (wartoscNetto + wartoscVat).ToString("### ### ##0.00").Replace(" ", "");
 
                         itemClv.SubItems[5].Text = DateTime.Parse(srow["data_wystawienia"].ToString()).ToShortDateString();
                         // The export keeps the date text as it came from the row, while the list
@@ -433,7 +433,7 @@ namespace SelroTro.Kontrahenci
                         daneExportWiersz[7] = srow["uwagi"].ToString().Replace("\r\n", " ").Replace("\n", " ");
 
                         itemClv.SubItems[4].Text = wartoscPozostalo.ToString("### ### ##0.00");
-                        daneExportWiersz[4] = wartoscPozostalo.ToString("### ### ##0.00");
+                        daneExportWiersz[4] = wartoscPozostalo.ToString("### ### ##0.00").Replace(" ", "");
                         break;
                 }
                 dtExport.Rows.Add(daneExportWiersz);

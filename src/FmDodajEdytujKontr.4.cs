@@ -508,6 +508,12 @@ namespace SelroTro.Kontrahenci
                 }
             }
 
+            // Addresses that fail validation stop the save before the partner is written.
+            if (!anuluj && !SaveContractorAddresses(0, _nowy, true))
+            {
+                return;
+            }
+
             // Cancelling asks for confirmation only when an edited partner has changes; answering
             // No keeps the form open with DialogResult None.
             if (anuluj)
@@ -554,9 +560,9 @@ namespace SelroTro.Kontrahenci
                 else
                 {
                     wynik = KontrNowy.AktualizujKontrahenta(KontrEdytowany);
-                    // Discount positions are updated before the result code is checked, so they
-                    // run even when the update returns 's', 'z' or 'b'.
-                    _editContractorDiscoutHanlder.UpdatePositionsBasedOnProfileNo(KontrEdytowany.Kontr_id, _profileNo);
+                    // Discount positions follow only a stored update ('o').
+                    if (wynik == 'o')
+                        _editContractorDiscoutHanlder.UpdatePositionsBasedOnProfileNo(KontrEdytowany.Kontr_id, _profileNo);
                     // Addresses and head-office links follow only a stored update ('o').
                     if (kontrnr > 0 && wynik == 'o')
                     {
@@ -639,11 +645,12 @@ namespace SelroTro.Kontrahenci
 
         /// <summary>
         /// Addresses are saved only for a positive id. A new partner creates only the non-empty
-        /// addresses; an edit validates and updates all three.
+        /// addresses; an edit validates and updates all three. With onlyValidate nothing is saved;
+        /// false means a validation message was shown.
         /// </summary>
-        private void SaveContractorAddresses(int kontr_id, bool isNew)
+        private bool SaveContractorAddresses(int kontr_id, bool isNew, bool onlyValidate = false)
         {
-            if (kontr_id <= 0) return; // No contractor id provided
+            if (kontr_id <= 0 && !onlyValidate) return true; // No contractor id provided
             var commonAddress = new AddressBase(edNazwa.Text, edUlica.Text, null, null, edMiejscowosc.Text, edKod.Text, (string)cmbCountry.SelectedValue, edTelefony.Text);
             var deliveryAddress = new AddressBase(edDNazwa.Text, edDUlica.Text, null, null, edDMiejscowosc.Text, edDKod.Text, (string)cmbDCountry.SelectedValue, null);
             var invoiceAddress = new AddressBase(edFNazwa.Text, edFUlica.Text, null, null, edFMiejscowosc.Text, edFKod.Text, (string)cmbFCountry.SelectedValue, null);
@@ -658,13 +665,13 @@ namespace SelroTro.Kontrahenci
                 validationResult += !deliveryAddress.IsEmpty() ? deliveryAddress.ValidateForCreate(AddressType.ContractorDeliveryAddress) : "";
                 validationResult += !invoiceAddress.IsEmpty() ? invoiceAddress.ValidateForCreate(AddressType.ContractorInvoiceAddress) : "";
 
-                // A validation failure shows a message and returns, but Zapisz continues and still
-                // closes with OK.
+                // A validation failure shows a message and returns false, so Zapisz stops.
                 if (!String.IsNullOrWhiteSpace(validationResult))
                 {
                     MessageBox.Show(validationResult, "Występują następujące błędy walidacji - popraw je aby zapisać kontrahneta", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
+                    return false;
                 }
+                if (onlyValidate) return true;
 
                 if (!commonAddress.IsEmpty()) new ZWIntegrations().CreateNewAddress(commonAddress, kontr_id, AddressType.ContractorAddress);
                 if (!deliveryAddress.IsEmpty()) new ZWIntegrations().CreateNewAddress(deliveryAddress, kontr_id, AddressType.ContractorDeliveryAddress);
@@ -679,13 +686,15 @@ namespace SelroTro.Kontrahenci
                 if (!String.IsNullOrWhiteSpace(validationResult))
                 {
                     MessageBox.Show(validationResult, "Występują następujące błędy walidacji - popraw je aby zapisać kontrahneta", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
+                    return false;
                 }
+                if (onlyValidate) return true;
 
                 new ZWIntegrations().UpdateContractorAddress(PrepareForUpdate(commonAddress, _useContractorCommonAddress), kontr_id, AddressType.ContractorAddress);
                 new ZWIntegrations().UpdateContractorAddress(PrepareForUpdate(deliveryAddress, _useContractorDeliveryAddress), kontr_id, AddressType.ContractorDeliveryAddress);
                 new ZWIntegrations().UpdateContractorAddress(PrepareForUpdate(invoiceAddress, _useContractorInvoiceAddress), kontr_id, AddressType.ContractorInvoiceAddress);
             }
+            return true;
         }
 
         /// <summary>

@@ -177,15 +177,15 @@ namespace SelroTro.Kontrahenci
         }
 
         /// <summary>
-        /// Dropping onto the list the items came from is refused (effect None). Only a drag from
-        /// the other list is accepted. The payload is read from the first format the data object
+        /// Dropping onto the list the items came from, or anything from outside, is refused (effect
+        /// None). Only a drag from the other list is accepted. The payload is read from the first format the data object
         /// reports.
         /// </summary>
         private void contractorAttributesListView_DragOver(object sender, DragEventArgs e)
         {
             String[] formats = e.Data.GetFormats();
-            ContainerListViewSelectedItemCollection items = (ContainerListViewSelectedItemCollection)e.Data.GetData(formats[0]);
-            e.Effect = items[0].ListView == contractorAttributesListView ? DragDropEffects.None : DragDropEffects.Copy;
+            ContainerListViewSelectedItemCollection items = e.Data.GetData(formats[0]) as ContainerListViewSelectedItemCollection;
+            e.Effect = items == null || items[0].ListView == contractorAttributesListView ? DragDropEffects.None : DragDropEffects.Copy;
         }
 
         private void contractorAttributesListView_DragDrop(object sender, DragEventArgs e)
@@ -207,8 +207,8 @@ namespace SelroTro.Kontrahenci
         private void allAttributesListView_DragOver(object sender, DragEventArgs e)
         {
             String[] formats = e.Data.GetFormats();
-            ContainerListViewSelectedItemCollection items = (ContainerListViewSelectedItemCollection)e.Data.GetData(formats[0]);
-            e.Effect = items[0].ListView == allAttributesListView ? DragDropEffects.None : DragDropEffects.Copy;
+            ContainerListViewSelectedItemCollection items = e.Data.GetData(formats[0]) as ContainerListViewSelectedItemCollection;
+            e.Effect = items == null || items[0].ListView == allAttributesListView ? DragDropEffects.None : DragDropEffects.Copy;
         }
 
         private void allAttributesListView_DragDrop(object sender, DragEventArgs e)
@@ -574,6 +574,7 @@ namespace SelroTro.Kontrahenci
             FmWczytajSzablonyDostaw picker = new FmWczytajSzablonyDostaw();
             picker.ShowDialog();
             List<RouteWithDeliveries> rwdList = picker.SelectedRouteWithDeliveriesTemplates;
+            picker.Dispose();
 
             // A failure on one template delivery, such as the courier mismatch, stops the
             // remaining ones and skips the refresh. The error is swallowed here because a message

@@ -119,6 +119,10 @@ namespace SelroTro.Kontrahenci
                 {
                     przedluzony = true;
                 }
+                else
+                {
+                    przedluzony = false;
+                }
             }
 
             if (rbOCJednodniowe.Checked && rbRBUstawienia.Checked)
@@ -592,16 +596,21 @@ namespace SelroTro.Kontrahenci
 
             var dictab = new Dictionary<string, string>();
 
-            while (!sr.EndOfStream)
+            try
             {
-                // Each line must contain a semicolon, otherwise reading index 1 throws; a repeated
-                // key keeps the last value in the file.
-                var linia = sr.ReadLine().Split(';');
+                while (!sr.EndOfStream)
+                {
+                    // Each line must contain a semicolon, otherwise reading index 1 throws; a
+                    // repeated key keeps the last value in the file.
+                    var linia = sr.ReadLine().Split(';');
 
-                dictab[linia[0]] = linia[1];
+                    dictab[linia[0]] = linia[1];
+                }
             }
-
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
 
             foreach (ContainerListViewItem item in tvRabaty.Items)
             {
@@ -737,7 +746,7 @@ namespace SelroTro.Kontrahenci
                     }
                 }
             }
-            else
+            else if (!chBDostawcaOnLine.Checked)
             {
                 if (KontrEdytowany != null)
                 {

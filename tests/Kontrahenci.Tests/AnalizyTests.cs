@@ -130,6 +130,9 @@ namespace Kontrahenci.Tests
             Wezel(f, "2025", "Marzec", "14").Selected = true;
             Assert.Equal("14", Lista(f).Columns[14].Text);
             Assert.Equal("690,48", Tekst(Wiersz(f, "VAL"), 24));
+            // An emptied selection leaves the period shown.
+            Wezel(f, "2025", "Marzec", "14").Selected = false;
+            Assert.Equal("14 Marzec 2025", Pole(f, "lb"));
         }
 
         [Fact]

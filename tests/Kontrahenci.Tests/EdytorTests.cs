@@ -127,6 +127,12 @@ namespace Kontrahenci.Tests
                     Formy.Klik(f, "btZapisz");
                     Assert.Equal(new[] { "[1739]", "[1754]", "[92]" }, Teksty.Pokazane.Skip(3));
                     Formy.Ustaw(f, "edSkrot", "NOWY");
+                    // An address that fails validation stops the save before the partner is written.
+                    Formy.Ustaw(f, "edKod", "6010");
+                    Formy.Klik(f, "btZapisz");
+                    Assert.True(f.Visible);
+                    Assert.StartsWith("ContractorAddress: kod pocztowy 6010", Teksty.Pokazane.Last());
+                    Formy.Ustaw(f, "edKod", "60-104");
                     Formy.Klik(f, "btZapisz");
                 });
                 Formy.Klik(lista, "btDodaj");

@@ -288,6 +288,8 @@ namespace Kontrahenci.Tests
         {
             var kontrahent = CLKontrahent.ZaladujKontrahenta(2);
             var plik = Path.Combine(CLOgolne.SciezkaRaportow, "AnalizaSzczegoly.xls");
+            // The last document has its own payment term, not the partner's 21 days.
+            Formy.Wiersze("wierzytelnosci", 2)[2]["termin"] = 30;
             using (var okno = new FmAnalizySzczegoly(0, new ZWKontrahent().ZwrocWierzytelnosciKontrahenta(new[] { 2 }, 0, 0), kontrahent, kontrahent.Skrot))
             {
                 okno.Show();
@@ -310,6 +312,7 @@ namespace Kontrahenci.Tests
                 Formy.Klik(okno, "btExport");
                 var eksport = File.ReadAllText(plik);
                 Assert.Contains("<td>KOR/2026/09/0022</td><td>" + -850.0m + "</td>", eksport);
+                Assert.Contains("<td>30</td><td>" + new DateTime(2026, 12, 16).ToShortDateString() + "</td>", eksport);
                 File.Delete(plik);
                 Formy.Wywolaj(okno, "FmAnalizySzczegoly_KeyDown", okno, new KeyEventArgs(Keys.Escape));
                 Assert.False(okno.Visible);
