@@ -560,12 +560,11 @@ namespace SelroTro.Kontrahenci
                 else
                 {
                     wynik = KontrNowy.AktualizujKontrahenta(KontrEdytowany);
-                    // Discount positions follow only a stored update ('o').
-                    if (wynik == 'o')
-                        _editContractorDiscoutHanlder.UpdatePositionsBasedOnProfileNo(KontrEdytowany.Kontr_id, _profileNo);
-                    // Addresses and head-office links follow only a stored update ('o').
+                    // Discount positions, addresses and head-office links follow only a stored
+                    // update ('o').
                     if (kontrnr > 0 && wynik == 'o')
                     {
+                        _editContractorDiscoutHanlder.UpdatePositionsBasedOnProfileNo(KontrEdytowany.Kontr_id, _profileNo);
                         SaveContractorAddresses(KontrEdytowany.Kontr_id, false);
                         HandleCentralSubRelation_Edited(kontrnr);
                     }

@@ -178,8 +178,8 @@ namespace SelroTro.Kontrahenci
 
         /// <summary>
         /// Dropping onto the list the items came from, or anything from outside, is refused (effect
-        /// None). Only a drag from the other list is accepted. The payload is read from the first format the data object
-        /// reports.
+        /// None). Only a drag from the other list is accepted. The payload is read from the first
+        /// format the data object reports.
         /// </summary>
         private void contractorAttributesListView_DragOver(object sender, DragEventArgs e)
         {
